@@ -136,6 +136,7 @@ namespace Torvovio.Forms
             get { return m_bIsMandatoryField; }
             set
             {
+                m_bIsMandatoryField = value;
                 if (value)
                 {
                     BackColor = this.BackColorMandatoryField;
@@ -146,8 +147,6 @@ namespace Torvovio.Forms
                     BackColor = this.BackColorNotMandatoryField;
                     this.Text = this.OptionText;
                 }
-
-                m_bIsMandatoryField = value;
             }
         }
 

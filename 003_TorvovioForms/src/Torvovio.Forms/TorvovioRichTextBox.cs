@@ -262,7 +262,7 @@ namespace Torvovio.Forms
         {
             get
             {
-                if (HasText)
+                if (HasText || !UpdateText)
                 {
                     return base.Text;
                 }
