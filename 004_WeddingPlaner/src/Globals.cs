@@ -56,6 +56,11 @@ namespace ZennoLin
 			full
 		}
 
+		public enum ProcessDlgState
+		{
+			ModeDeleteData = 12
+		}
+
 		#endregion
 
 		#region Konstante
@@ -200,6 +205,7 @@ namespace ZennoLin
         public const string MSG_LOGIN_WRONGPW = "Dein Password ist falsch!";
 		public const string MSG_LOGIN_WRONGWEDDING = "Du hast nicht die richtige Hochzeit ausgewählt.";
 		public const string MSG_LOGIN_WRONGEMAIL = "Du hast nicht die richtige Emailadresse eingegeben.";
+		public const string MSG_LOGIN_DEMOEXPIRED = "Der Testzeitraum dieser Hochzeit ist abgelaufen. Ein Login ist nicht mehr möglich. Bitte wende dich an den Admin.";
 
         public const string RES_EMAILHEADNEWPW = "Das Passwort für {0} wurde zurückgesetzt.";
         public const string RES_EMAILBODYNEWPW = "Das Passwort für den Benutzer {0} wurde zurückgesetzt. Das neue Passwort lautet:\n{1}";

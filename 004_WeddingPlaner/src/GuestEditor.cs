@@ -274,6 +274,7 @@ namespace ZennoLin
 							DeleteBed();
 						}
 						Globals.ComObj.iProgressBarState ++;
+						Globals.ProcessDlgClose();
 						this.DialogResult = DialogResult.OK;
 					}
 				} else {

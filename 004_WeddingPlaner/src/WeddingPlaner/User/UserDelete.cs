@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ZennoLin.Forms;
 
 namespace ZennoLin
 {
@@ -32,7 +31,7 @@ namespace ZennoLin
 
         switch( Convert.ToInt32(Mode) )
         {
-          case (int)Globals.Mode.Users:
+          case (int)Globals.Mode.UserDel:
             mytable = null;
             if (Globals.User.Perms.SuperAdmin)
             {
@@ -52,7 +51,7 @@ namespace ZennoLin
             }            
           break;
 
-          case (int)Globals.Mode.Weddings:
+          case (int)Globals.Mode.WeddingDel:
             mytable = Globals.MySqlCon.ReturnCmd("SELECT name,id from global_weddings where id != "+Globals.User.WeddingId);
             if ( mytable != null )
             {
@@ -77,7 +76,7 @@ namespace ZennoLin
               Globals.ProcessDlgShow((int)Globals.ProcessDlgState.ModeDeleteData);
               switch (Convert.ToInt32(Mode))
               {
-                case (int)Globals.Mode.Users:
+                case (int)Globals.Mode.UserDel:
                   if (Globals.MySqlCon.DoNoReturnCmd("DELETE FROM global_user where name = '" + EscapeSql(Cmb_UserDel.Items[Cmb_UserDel.SelectedIndex].ToString()) + "'"))
                   {
                     Cmb_UserDel.Items.RemoveAt(Cmb_UserDel.SelectedIndex);
@@ -85,7 +84,7 @@ namespace ZennoLin
                   }
                 break;
 
-                case (int)Globals.Mode.Weddings:
+                case (int)Globals.Mode.WeddingDel:
                   Globals.MySqlCon.DoNoReturnCmd("DELETE FROM global_user where id_wedding =" + IdWedding[Cmb_UserDel.SelectedIndex]);
                   Globals.ComObj.iProgressBarState+=1;
               

@@ -294,7 +294,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
                         DoWork.lbl_Action.Text = "Der Schlüssel wird eingetragen.";
                         Globals.MySqlCon.DoNoReturnCmd("DELETE FROM wepl_productkeys WHERE productkey = '" + SqlEscape(ProductKey.Txt_ProductKey.Text) + "'");
                         DoWork.Prgrs_SavingData.Value++; // Registercode deleted
-                        Globals.MySqlCon.DoNoReturnCmd("UPDATE global_weddings SET demo='false' WHERE id = " + Globals.User.WeddingId);
+                        if (!ProductKey.Txt_ProductKey.Text.StartsWith("000")) Globals.MySqlCon.DoNoReturnCmd("UPDATE global_weddings SET demo='false' WHERE id = " + Globals.User.WeddingId);
                         DoWork.Prgrs_SavingData.Value++;
                         Btn_Next_Click(this, null);
                         break;

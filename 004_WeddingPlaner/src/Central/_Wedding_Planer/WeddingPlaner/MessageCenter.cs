@@ -245,6 +245,7 @@ namespace ZennoLin
                                                                    + "', " + Messages[Countx].UserId 
                                                                    + ", '" + EscapeSql(node2.Text) 
                                                                    + "', 'note')");
+                                    Messages[Countx] = new Message(Globals.MySqlCon.ReturnCmd("SELECT * FROM wepl_messages WHERE id = LAST_INSERT_ID()").Rows[0]);
                                 }//Edit Note
                                 else if (node2.Tag.ToString() == "*")
                                 {
@@ -265,6 +266,7 @@ namespace ZennoLin
 
                                         if (doSave)
                                         {
+                                            Messages[Countx].CreateDate = Convert.ToDateTime(Globals.DateTimeMySql());
                                             Globals.MySqlCon.DoNoReturnCmd("UPDATE wepl_messages " +
                                                                     "SET id_wedding = "
                                                                     + Messages[Countx].WedddingId 
@@ -433,7 +435,7 @@ namespace ZennoLin
                 if (treeView1.SelectedNode.Level == 1)
                 {
                     {
-                        if (Mode == "Notes" || (Mode == "Messages" && treeView1.SelectedNode.Tag != null) || Globals.User.Perms.NotesEditor_Edit)
+                        if (treeView1.SelectedNode.Tag != null || (Mode == "Notes" && Globals.User.Perms.NotesEditor_Edit))
                         {
                             txtTitle.ReadOnly = false;
                             txtMessage.ReadOnly = false;

@@ -596,12 +596,12 @@ namespace ZennoLin
 			bool result;
 			try
 			{
-				string path = Directory.GetCurrentDirectory() + "\\updates\\" + filePath;
+				string path = Path.Combine(Directory.GetCurrentDirectory(), "updates", filePath);
 				if (!Directory.Exists(path))
 				{
 					Directory.CreateDirectory(path);
 				}
-				FileStream = new System.IO.FileStream(Directory.GetCurrentDirectory() + "\\updates\\" + filePath + fileName, System.IO.FileMode.Create);
+				FileStream = new System.IO.FileStream(Path.Combine(Directory.GetCurrentDirectory(), "updates", filePath + fileName), System.IO.FileMode.Create);
 				ftpWebRequest = (FtpWebRequest)WebRequest.Create(new Uri("ftp://" + ConfigurationManager.AppSettings["Server"] + "/" + filePath + fileName));
 				ftpWebRequest.Method = "RETR";
 				ftpWebRequest.UseBinary = true;
@@ -715,9 +715,9 @@ namespace ZennoLin
 									}
 								}
 								ComObj.iProgressBarState++;
-								if (Directory.Exists(Directory.GetCurrentDirectory() + "\\updates\\"))
+								if (Directory.Exists(Path.Combine(Directory.GetCurrentDirectory(), "updates")))
 								{
-									Directory.Delete(Directory.GetCurrentDirectory() + "\\updates\\", true);
+									Directory.Delete(Path.Combine(Directory.GetCurrentDirectory(), "updates"), true);
 								}
 								ComObj.iProgressBarState++;
 								string[] files = GetFileList() ?? new string[0];
@@ -768,17 +768,18 @@ namespace ZennoLin
 									text4 += "\"";
 									try
 									{
-										if (File.Exists("updates\\Torvovio.Updater.exe"))
+										if (File.Exists(Path.Combine("updates", "Torvovio.Updater.exe")))
 										{
-											File.Delete(Directory.GetCurrentDirectory() + "\\Torvovio.Updater.exe");
-											File.Copy(Directory.GetCurrentDirectory() + "\\updates\\Torvovio.Updater.exe", Directory.GetCurrentDirectory() + "\\Torvovio.Updater.exe", true);
-											File.Delete(Directory.GetCurrentDirectory() + "\\updates\\Torvovio.Updater.exe");
+											File.Delete(Path.Combine(Directory.GetCurrentDirectory(), "Torvovio.Updater.exe"));
+											File.Copy(Path.Combine(Directory.GetCurrentDirectory(), "updates", "Torvovio.Updater.exe"), Path.Combine(Directory.GetCurrentDirectory(), "Torvovio.Updater.exe"), true);
+											File.Delete(Path.Combine(Directory.GetCurrentDirectory(), "updates", "Torvovio.Updater.exe"));
 										}
 										System.Threading.Thread.Sleep(500);
-										Process process = Process.Start("Torvovio.Updater.exe", text4);
+										System.Diagnostics.Process process = System.Diagnostics.Process.Start("Torvovio.Updater.exe", text4);
 										if (process != null)
 										{
 											Application.Exit();
+											Environment.Exit(0);	// unter Mono endet Application.Exit nicht sicher (Fortschrittsdialog, MessageBox danach)
 										}
 									}
 									catch (Exception ex)
@@ -1193,6 +1194,7 @@ namespace ZennoLin
 				if (Globals.User.Perms.ToDoList_View == Globals.Rights.limited)
 				{
 					toDo.Chk_Visibility.Enabled = false;
+					toDo.Chk_Visibility.Checked = true;
 				}
 				if (toDo.ShowDialog() == DialogResult.OK)
 				{

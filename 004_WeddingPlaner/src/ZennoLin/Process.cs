@@ -1,0 +1,37 @@
+using System;
+using System.Windows.Forms;
+
+namespace ZennoLin
+{
+    /// <summary>
+    /// Fortschrittsdialog, den Globals.ProcessDlgShow in einem eigenen Thread anzeigt
+    /// </summary>
+    public partial class Process : Form
+    {
+        private Communication ComObj = Communication.getInstance();
+
+        public Process()
+        {
+            InitializeComponent();
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            // schließen, sobald Globals.ProcessDlgClose gerufen wurde (der Timer läuft weiter: solange
+            // im Hauptthread eine MessageBox offen ist, schließt Close() unter Mono nicht, der nächste Tick versucht es wieder)
+            if (!ComObj.bShowProcessState)
+            {
+                Close();
+                return;
+            }
+
+            // fortschrittsbalken nachführen
+            progressBar1.Visible = ComObj.bShowProgressBar;
+            if (ComObj.bShowProgressBar)
+            {
+                progressBar1.Maximum = Math.Max(ComObj.iProgressBarStateMax, 1);
+                progressBar1.Value = Math.Min(ComObj.iProgressBarState, progressBar1.Maximum);
+            }
+        }
+    }
+}
