@@ -44,7 +44,7 @@ namespace ZennoLin
         private void Login_Shown(object sender, EventArgs e)
         {
             // anmeldung über die kommandozeile: -U<name>-P<passwort wie gespeichert>-W<hochzeit>
-            if (sCmdLineParam != null && sCmdLineParam.StartsWith("-U") && sCmdLineParam.LastIndexOf("-W") > sCmdLineParam.LastIndexOf("-P"))
+            if (sCmdLineParam != null && sCmdLineParam.StartsWith("-U") && sCmdLineParam.LastIndexOf("-P") > 1 && sCmdLineParam.LastIndexOf("-W") > sCmdLineParam.LastIndexOf("-P"))
             {
                 int iW = sCmdLineParam.LastIndexOf("-W");
                 int iP = sCmdLineParam.LastIndexOf("-P", iW);
