@@ -61,8 +61,6 @@ namespace ZennoLin
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackgroundImage = global::ZennoLin.Properties.Resources.DlgBack;
-            this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ClientSize = new System.Drawing.Size(284, 68);
             this.ControlBox = false;
             this.Controls.Add(this.progressBar1);
