@@ -10,12 +10,9 @@ namespace WePl.Tests
     /// <summary>
     /// Update nach der Anmeldung (Form1.CheckForUpdate): eine neuere Version in wepl_options, die der Test
     /// sofort nach der Frage wieder löscht (andere Anmeldungen sähen sonst die Frage auch).
-    /// Braucht den FTP-Server (stubs/ftp/start.sh, von .ci/run gestartet, Wurzel /srv/wepl-updates mit dem Updater)
-    /// und xdotool.
     /// </summary>
     public class UpdateTests : WeplTest
     {
-        private const string FtpRoot = "/srv/wepl-updates";
         private int Option = -1;
 
         private void NewVersion(string Files, string Modules)
