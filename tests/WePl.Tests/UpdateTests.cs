@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using ZennoLin;
@@ -14,6 +15,7 @@ namespace WePl.Tests
     public class UpdateTests : WeplTest
     {
         private int Option = -1;
+        private const string FtpRoot = "/srv/wepl-updates";   // stubs/ftp/start.sh
 
         private void NewVersion(string Files, string Modules)
         {
@@ -52,6 +54,72 @@ namespace WePl.Tests
             Assert.False(Ui.Call(() => Ui.Get<LinkLabel>(Main, "GuestListLink").Enabled));
             Assert.False(Ui.Call(() => Ui.Get<LinkLabel>(Main, "BedLocationEditLink").Enabled));
             Assert.True(Ui.Call(() => Ui.Get<LinkLabel>(Main, "TaskManagementLink").Enabled));
+        }
+
+        /// <summary>
+        /// "Ja": das Programm beendet sich (Environment.Exit), darum läuft es in einem eigenen Prozess, in einer Kopie
+        /// des Testverzeichnisses (Main unten). Der Updater kopiert die geladene Datei und startet das Programm neu,
+        /// angemeldet über -U/-P/-W (lastlogin); danach wird es beendet.
+        /// </summary>
+        [Fact]
+        public void Accept_DownloadsExitsAndUpdaterRestarts()
+        {
+            string Dir = Path.Combine(Path.GetTempPath(), Db.Name("upd"));
+            string Update = Db.Name("upd") + ".txt";
+            Directory.CreateDirectory(Dir);
+            foreach (string f in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
+            {
+                File.Copy(f, Path.Combine(Dir, Path.GetFileName(f)));
+            }
+            File.WriteAllText(Path.Combine(Dir, Update), "alt");
+            File.WriteAllText(Path.Combine(FtpRoot, Update), "neu");
+            NewVersion(Update, string.Empty);
+            System.Diagnostics.Process Run = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono",
+                "WePl.Tests.exe -U" + UserName + "-P" + Globals.GetMD5Hash(Password) + "-W" + WeddingId + " " + Option)
+                { UseShellExecute = false, WorkingDirectory = Dir, RedirectStandardError = true });
+            try
+            {
+                // Updater und Programm erben den Fehlerkanal: erst nach dem Ende lesen, was bis dahin kam
+                System.Threading.Tasks.Task<string> Error = Run.StandardError.ReadToEndAsync();
+                Assert.True(Run.WaitForExit(60000), "das Programm endet nicht");
+                if (Run.ExitCode != 0) Assert.Fail(Error.Wait(5000) ? Error.Result : "Exitcode " + Run.ExitCode);
+                Assert.Equal("neu", File.ReadAllText(Path.Combine(Dir, "updates", Update)));
+                Assert.True(File.Exists(Path.Combine(Dir, "Torvovio.Updater.exe")));
+
+                // der Updater kopiert und startet das Programm neu, das sich selbst anmeldet
+                Ui.WaitUntil(() => Db.Scalar("SELECT YEAR(lastlogin) FROM global_user WHERE id = " + UserId) != "2000", 60000);
+                Assert.Equal("neu", File.ReadAllText(Path.Combine(Dir, Update)));
+            }
+            finally
+            {
+                // Prozess des Tests, Updater und Programm: ihre Befehlszeile trägt die Anmeldung des Tests
+                foreach (string Proc in Directory.GetDirectories("/proc").Where(p => CmdLine(p).Contains("-U" + UserName + "-P")))
+                {
+                    try { System.Diagnostics.Process.GetProcessById(int.Parse(Path.GetFileName(Proc))).Kill(); }
+                    catch (Exception) { }   // schon beendet
+                }
+                File.Delete(Path.Combine(FtpRoot, Update));
+                Directory.Delete(Dir, true);
+            }
+        }
+
+        private static string CmdLine(string Proc)
+        {
+            try { return File.ReadAllText(Proc + "/cmdline"); }
+            catch (Exception) { return string.Empty; }
+        }
+
+        /// <summary>
+        /// der eigene Prozess von Accept_…: startet das Hauptfenster mit der Anmeldung args[0], bejaht das Update,
+        /// löscht die Version args[1] und bestätigt den Download; das Programm beendet dann den Prozess selbst
+        /// </summary>
+        private static void Main(string[] args)
+        {
+            Ui.Post(() => new Form1(new[] { args[0] }).Show());
+            Assert.Contains("nicht mehr aktuell", Ui.Answer(DialogResult.Yes));
+            Db.Exec("DELETE FROM wepl_options WHERE id = " + args[1]);
+            Assert.Contains("runtergeladen", Ui.Answer(DialogResult.OK, 60000));
+            Thread.Sleep(Timeout.Infinite);
         }
     }
 }

@@ -15,10 +15,35 @@ namespace ZennoLin
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Globals.ProcessDlg zeigt den Dialog in einem eigenen Thread. Unter Mono nutzen zwei Threads mit Fenstern
+        /// dieselben nicht threadsicheren Bibliotheken (X-Eingabemethode, libgdiplus) und das Programm stürzt ab oder
+        /// hängt: dort zeigt ihn der Thread des ersten Fensters, sobald er frei ist, und der Aufrufer wartet nicht.
+        /// </summary>
+        public new DialogResult ShowDialog()
+        {
+            Form Main = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+            if (Type.GetType("Mono.Runtime") == null || Main == null)
+                return base.ShowDialog();
+
+            Main.BeginInvoke(new MethodInvoker(delegate
+            {
+                // nur, wenn der Dialog nicht schon wieder geschlossen wurde
+                if (ComObj.bShowProcessState)
+                    Show();
+            }));
+            return DialogResult.None;
+        }
+
+        private void Process_Load(object sender, EventArgs e)
+        {
+            // der Timer läuft auf dem Thread, der den Dialog zeigt
+            timer1.Start();
+        }
+
         private void timer1_Tick(object sender, EventArgs e)
         {
-            // schließen, sobald Globals.ProcessDlgClose gerufen wurde (der Timer läuft weiter: solange
-            // im Hauptthread eine MessageBox offen ist, schließt Close() unter Mono nicht, der nächste Tick versucht es wieder)
+            // schließen, sobald Globals.ProcessDlgClose gerufen wurde
             if (!ComObj.bShowProcessState)
             {
                 Close();
