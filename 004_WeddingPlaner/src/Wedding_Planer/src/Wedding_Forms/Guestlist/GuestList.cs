@@ -43,17 +43,24 @@ namespace ZennoLin
             lvFreeBeds.Items.Clear();
             lvBeds.Items.Clear();
 
+            // zuteilungen und bettenbelegung zeigen dieselben betten
+            DataTable Beds = null;
+            if (Globals.User.Perms.TaskManagement_View || Globals.User.Perms.BedManagement_View)
+            {
+                Beds = LoadAllBeds();
+            }
+
             if (Globals.User.Perms.GuestList_View)
             {
                 LoadGuests();
             }
             if (Globals.User.Perms.TaskManagement_View)
             {
-                LoadDispatch();
+                LoadDispatch(Beds);
             }
             if (Globals.User.Perms.BedManagement_View)
             {
-                LoadBeds();
+                LoadBeds(Beds);
             }
         }
 
@@ -103,7 +110,7 @@ namespace ZennoLin
             }
         }
 
-        private void LoadDispatch()
+        private void LoadDispatch(DataTable Beds)
         {
             // personen, die eine unterkunft brauchen (Matratzenlager, Gästebett, Hotel/Pension, Kategorie zu klären)
             DataTable Dt = Globals.MySqlCon.ReturnCmd("SELECT n.id, n.lastname, n.firstname, n.category, n.numofnights, g.famname, e.category AS bedcategory "
@@ -129,7 +136,7 @@ namespace ZennoLin
             }
 
             // freie betten
-            foreach (DataRow Dr in LoadAllBeds().Rows)
+            foreach (DataRow Dr in Beds.Rows)
             {
                 if (Dr["person"].ToString() == string.Empty)
                 {
@@ -141,9 +148,9 @@ namespace ZennoLin
             }
         }
 
-        private void LoadBeds()
+        private void LoadBeds(DataTable Beds)
         {
-            foreach (DataRow Dr in LoadAllBeds().Rows)
+            foreach (DataRow Dr in Beds.Rows)
             {
                 ListViewItem Item = new ListViewItem(Dr["famname"].ToString());
                 Item.SubItems.Add(Globals.GetPlacement(Convert.ToInt32(Dr["category"])));
