@@ -104,16 +104,23 @@ namespace WePl.Tests
             return Id;
         }
 
-        /// <summary>
-        /// startet das Hauptfenster wie Program.Main, angemeldet über "-U&lt;name&gt;-P&lt;md5&gt;-W&lt;id&gt;"
-        /// (so startet auch der Updater das Programm) und wartet, bis es fertig geladen hat
-        /// </summary>
+        /// <summary>Anmeldung über die Befehlszeile, "-U&lt;name&gt;-P&lt;md5&gt;-W&lt;id&gt;" (so startet auch der Updater das Programm)</summary>
+        protected static string Arg(string Name, string Pw, int Wedding)
+        {
+            return "-U" + Name + "-P" + Globals.GetMD5Hash(Pw) + "-W" + Wedding;
+        }
+
+        /// <summary>startet das Hauptfenster wie Program.Main, ohne auf die Anmeldung zu warten</summary>
+        protected static Form1 Launch(params string[] Args)
+        {
+            Ui.Post(() => new Form1(Args).Show());
+            return Ui.WaitForm<Form1>();
+        }
+
+        /// <summary>startet das Hauptfenster angemeldet und wartet, bis es fertig geladen hat</summary>
         protected Form1 Start(string Name = null, string Pw = Password, int Wedding = -1)
         {
-            int Id = Wedding == -1 ? WeddingId : Wedding;
-            string Arg = "-U" + (Name ?? UserName) + "-P" + Globals.GetMD5Hash(Pw) + "-W" + Id;
-            Ui.Post(() => new Form1(new[] { Arg }).Show());
-            Form1 Main = Ui.WaitForm<Form1>();
+            Form1 Main = Launch(Arg(Name ?? UserName, Pw, Wedding == -1 ? WeddingId : Wedding));
             WaitIdle(Main);
             return Main;
         }

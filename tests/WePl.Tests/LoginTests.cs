@@ -12,18 +12,6 @@ namespace WePl.Tests
     /// </summary>
     public class LoginTests : WeplTest
     {
-        private static string Arg(string Name, string Pw, int Wedding)
-        {
-            return "-U" + Name + "-P" + Globals.GetMD5Hash(Pw) + "-W" + Wedding;
-        }
-
-        /// <summary>startet das Hauptfenster wie Program.Main, ohne auf die Anmeldung zu warten</summary>
-        private static Form1 Launch(params string[] Args)
-        {
-            Ui.Post(() => new Form1(Args).Show());
-            return Ui.WaitForm<Form1>();
-        }
-
         [Fact]
         public void TypedLogin_TakesTheUserOfTheChosenWedding_WhenTheNameIsTwice()
         {

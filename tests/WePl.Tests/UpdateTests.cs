@@ -26,9 +26,7 @@ namespace WePl.Tests
         /// <summary>startet das Hauptfenster angemeldet und beantwortet die Frage nach dem Update</summary>
         private Form1 StartAndAnswer(DialogResult Result)
         {
-            string Arg = "-U" + UserName + "-P" + Globals.GetMD5Hash(Password) + "-W" + WeddingId;
-            Ui.Post(() => new Form1(new[] { Arg }).Show());
-            Form1 Main = Ui.WaitForm<Form1>();
+            Form1 Main = Launch(Arg(UserName, Password, WeddingId));
             Assert.Contains("nicht mehr aktuell", Ui.Answer(Result));
             DeleteVersion();
             return Main;
@@ -75,14 +73,16 @@ namespace WePl.Tests
             File.WriteAllText(Path.Combine(FtpRoot, Update), "neu");
             NewVersion(Update, string.Empty);
             System.Diagnostics.Process Run = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono",
-                "WePl.Tests.exe -U" + UserName + "-P" + Globals.GetMD5Hash(Password) + "-W" + WeddingId + " " + Option)
+                "WePl.Tests.exe " + Arg(UserName, Password, WeddingId) + " " + Option)
                 { UseShellExecute = false, WorkingDirectory = Dir, RedirectStandardError = true });
             try
             {
-                // Updater und Programm erben den Fehlerkanal: erst nach dem Ende lesen, was bis dahin kam
-                System.Threading.Tasks.Task<string> Error = Run.StandardError.ReadToEndAsync();
+                // Updater und Programm erben den Fehlerkanal, er endet nicht mit dem Prozess: nebenher mitlesen
+                System.Text.StringBuilder Error = new System.Text.StringBuilder();
+                Run.ErrorDataReceived += (s, e) => Error.AppendLine(e.Data);
+                Run.BeginErrorReadLine();
                 Assert.True(Run.WaitForExit(60000), "das Programm endet nicht");
-                if (Run.ExitCode != 0) Assert.Fail(Error.Wait(5000) ? Error.Result : "Exitcode " + Run.ExitCode);
+                Assert.True(Run.ExitCode == 0, "Exitcode " + Run.ExitCode + ": " + Error);
                 Assert.Equal("neu", File.ReadAllText(Path.Combine(Dir, "updates", Update)));
                 Assert.True(File.Exists(Path.Combine(Dir, "Torvovio.Updater.exe")));
 
