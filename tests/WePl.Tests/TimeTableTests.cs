@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
@@ -76,6 +77,31 @@ namespace WePl.Tests
                 Ui.Call(() => Row(Added)));
             Assert.Equal("01:30:00|happening|limited|" + Fest,
                 Db.Scalar("SELECT CONCAT_WS('|',duration,type,visiblefor,creator) FROM wepl_timetable WHERE name = 'Rede' AND id_wedding = " + WeddingId));
+        }
+
+        /// <summary>ohne Bezeichnung, mit halber Dauer und ohne Sichtbarkeit: Meldung, Fehlendes rot, der Dialog bleibt mit der Eingabe offen</summary>
+        [Fact]
+        public void EventAdd_IncompleteRefused_StaysOpenWithInput_NothingStored()
+        {
+            TimeTableEventAdd Add = Ui.Call(() => new TimeTableEventAdd());
+            Ui.Post(() => Add.ShowDialog());
+            Ui.WaitForm<TimeTableEventAdd>();
+            Ui.Call(() =>
+            {
+                Ui.Get<MaskedTextBox>(Add, "Txt_Duration").Text = "01";
+                Ui.Get<RichTextBox>(Add, "Txt_Description").Text = "ohne Namen";
+                Ui.Get<ComboBox>(Add, "Cmb_Type").SelectedIndex = 1;
+            });
+            Ui.Post(() => Ui.Get<Button>(Add, "Btn_EventSave").Select());   // wie ein Mausklick: der Button hat den Fokus
+            Ui.Click(Add, "Btn_EventSave");
+            Assert.Equal(Globals.MSG_NOTALLFIELDSCOMPLETE, Ui.Answer());
+            Ui.WaitUntil(() => Ui.Call(() => Ui.Get<Control>(Add, "Cmb_Visibility").BackColor == Color.Red));
+
+            Assert.Equal(new[] { "Red", "Red", "ffffc0c0", "Red" }, Ui.Call(() => new[] { "Txt_Sign", "Txt_Duration", "Cmb_Type", "Cmb_Visibility" }
+                .Select(f => Ui.Get<Control>(Add, f).BackColor.Name).ToArray()));
+            Assert.True(Ui.Call(() => Add.Visible && Add.DialogResult == DialogResult.None));
+            Assert.Equal("ohne Namen", Ui.Call(() => Ui.Get<RichTextBox>(Add, "Txt_Description").Text));
+            Assert.Equal("0", Db.Scalar("SELECT COUNT(*) FROM wepl_timetable WHERE description = 'ohne Namen'"));
         }
 
         /// <summary>

@@ -188,7 +188,6 @@ namespace ZennoLin
             // Btn_EventSave
             // 
             this.Btn_EventSave.BackColor = System.Drawing.Color.Lavender;
-            this.Btn_EventSave.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Btn_EventSave.ForeColor = System.Drawing.Color.Black;
             this.Btn_EventSave.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.Btn_EventSave.ImageIndex = 0;

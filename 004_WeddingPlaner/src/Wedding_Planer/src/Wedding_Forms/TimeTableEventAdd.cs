@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using Torvovio.Forms;
 
@@ -13,9 +14,16 @@ namespace ZennoLin
 
         private bool CheckAllInputs ()
         {
+            Control[] Fields = { this.Txt_Sign, this.Txt_Duration, this.Cmb_Type, this.Cmb_Visibility };
+            bool[] bFilled = { this.Txt_Sign.HasText, this.Txt_Duration.MaskCompleted, this.Cmb_Type.SelectedIndex >= 0, this.Cmb_Visibility.SelectedIndex >= 0 };
+            if (Array.IndexOf(bFilled, false) == -1)
+                return true;
 
-
-            return true;
+            MessageBox.Show(Globals.MSG_NOTALLFIELDSCOMPLETE, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            // fehlende eingaben rot markieren, die übrigen wieder als pflichtfeld
+            for (int i = 0; i < Fields.Length; i++)
+                Fields[i].BackColor = bFilled[i] ? Color.FromArgb(255, 192, 192) : Color.Red;
+            return false;
         }
 
         private static string EscapeSql (string value)
@@ -68,6 +76,8 @@ namespace ZennoLin
                                                    EscapeSql(Globals.User.Name)                            + "','" +
                                                    EscapeSql(this.Txt_Sign.Text) + "','" +
                                                    EscapeSql(this.Txt_Description.Text)                    + "')");
+                    // erst nach dem speichern schließen: unvollständig bleibt der dialog mit den eingaben offen
+                    this.DialogResult = DialogResult.OK;
 
                 }
             }
