@@ -116,11 +116,13 @@ namespace WePl.Tests
             Ui.WaitUntil(() => Db.Scalar("SELECT id_wedding FROM global_user WHERE name = '" + Name + "'") == WeddingId.ToString());
         }
 
+        /// <summary>derselbe Name in einer anderen Hochzeit bleibt</summary>
         [Fact]
-        public void MasterData_DeleteUserAsksFirst()
+        public void MasterData_DeleteUserAsksFirst_OnlyThisWeddingsUser()
         {
             string Victim = Db.Name("opfer");
             Db.NewUser(Victim, Password, WeddingId, Permissions.GetPermissionsViewOnly(), "Gast");
+            int Kept = Db.NewUser(Victim, Password, NewWedding(), Permissions.GetPermissionsViewOnly(), "Gast");
             UserDelete Del = Open<UserDelete>(Open<MasterDataAdmin>(Start(), "UserPermissionsLink"), "btnUserDel");
             TorvovioDropDown Cmb = Ui.Get<TorvovioDropDown>(Del, "Cmb_UserDel");
             Assert.DoesNotContain(UserName, Ui.Call(() => Cmb.Items.Cast<object>().Select(o => o.ToString()).ToList()));
@@ -128,11 +130,12 @@ namespace WePl.Tests
 
             Ui.Click(Del, "Btn_UserDel");
             Assert.Equal(Globals.QST_ASKDELETE, Ui.Answer(DialogResult.No));
-            Assert.Equal("1", Db.Scalar("SELECT COUNT(*) FROM global_user WHERE name = '" + Victim + "'"));
+            Assert.Equal("2", Db.Scalar("SELECT COUNT(*) FROM global_user WHERE name = '" + Victim + "'"));
 
             Ui.Click(Del, "Btn_UserDel");
             Ui.Answer(DialogResult.Yes);
-            Ui.WaitUntil(() => Db.Scalar("SELECT COUNT(*) FROM global_user WHERE name = '" + Victim + "'") == "0");
+            Ui.WaitUntil(() => Db.Scalar("SELECT COUNT(*) FROM global_user WHERE id_wedding = " + WeddingId + " AND name = '" + Victim + "'") == "0");
+            Assert.Equal(Kept.ToString(), Db.Scalar("SELECT GROUP_CONCAT(id) FROM global_user WHERE name = '" + Victim + "'"));
         }
 
         [Fact]

@@ -158,11 +158,13 @@ namespace WePl.Tests
             Assert.Equal("true", Db.Scalar("SELECT demo FROM global_weddings WHERE id = " + Demo));
         }
 
+        /// <summary>derselbe Name (und dieselbe Adresse) in einer dritten Hochzeit behält sein Passwort</summary>
         [Fact]
-        public void ResetPw_FromLogin_WrongInputSendsBack_NewPasswordStoredMailedShown()
+        public void ResetPw_FromLogin_WrongInputSendsBack_NewPasswordStoredMailedShown_SameNameElsewhereKept()
         {
             string User = Db.Name("wizvergessen");
             Db.NewUser(User, Password, WeddingId, Permissions.GetPermissionsViewOnly());
+            int Kept = Db.NewUser(User, Password, NewWedding(), Permissions.GetPermissionsViewOnly());
             int Other = NewWedding();
             Wizzard W = FromLogin("lnkResetPw");
             object Page = Ui.Get<object>(W, "SelectUser");
@@ -184,7 +186,8 @@ namespace WePl.Tests
             Next(W, "Fertig");
 
             string NewPw = Ui.Call(() => Ui.Get<Wizzard_Finish>(W, "Finish").lbl_Action.Text);
-            Assert.Equal(Globals.GetMD5Hash(NewPw), Db.Scalar("SELECT password FROM global_user WHERE name = '" + User + "'"));
+            Assert.Equal(Globals.GetMD5Hash(NewPw), Db.Scalar("SELECT password FROM global_user WHERE id_wedding = " + WeddingId + " AND name = '" + User + "'"));
+            Assert.Equal(Globals.GetMD5Hash(Password), Db.Scalar("SELECT password FROM global_user WHERE id = " + Kept));
             Assert.Contains("Das Passwort für den Benutzer " + User + " wurde zurückgesetzt. Das neue Passwort lautet:\n" + NewPw + "\n", Mails());
         }
 

@@ -8,6 +8,7 @@ namespace ZennoLin
     public partial class UserDelete : Form
     {
       private List<int> IdWedding = new List<int>();
+      private List<int> IdUser = new List<int>();
       private Globals.Mode Mode;
 
       public UserDelete(Globals.Mode Mode)
@@ -35,11 +36,11 @@ namespace ZennoLin
             mytable = null;
             if (Globals.User.Perms.SuperAdmin)
             {
-              mytable = Globals.MySqlCon.ReturnCmd("SELECT name from global_user WHERE name != '"+EscapeSql(Globals.User.Name)+"'");
+              mytable = Globals.MySqlCon.ReturnCmd("SELECT name,id from global_user WHERE name != '"+EscapeSql(Globals.User.Name)+"'");
             }
             else
             {
-              mytable = Globals.MySqlCon.ReturnCmd("SELECT name from global_user where id_wedding = "+Globals.User.WeddingId+" AND name != '"+EscapeSql(Globals.User.Name)+"'");
+              mytable = Globals.MySqlCon.ReturnCmd("SELECT name,id from global_user where id_wedding = "+Globals.User.WeddingId+" AND name != '"+EscapeSql(Globals.User.Name)+"'");
             }
 
             if ( mytable != null )
@@ -47,6 +48,7 @@ namespace ZennoLin
               foreach (DataRow mydr in mytable.Rows)
               {
                 Cmb_UserDel.Items.Add(mydr["name"].ToString());
+                IdUser.Add(Convert.ToInt32(mydr["id"].ToString()));
               }
             }            
           break;
@@ -77,8 +79,9 @@ namespace ZennoLin
               switch (Convert.ToInt32(Mode))
               {
                 case (int)Globals.Mode.UserDel:
-                  if (Globals.MySqlCon.DoNoReturnCmd("DELETE FROM global_user where name = '" + EscapeSql(Cmb_UserDel.Items[Cmb_UserDel.SelectedIndex].ToString()) + "'"))
+                  if (Globals.MySqlCon.DoNoReturnCmd("DELETE FROM global_user where id = " + IdUser[Cmb_UserDel.SelectedIndex]))
                   {
+                    IdUser.RemoveAt(Cmb_UserDel.SelectedIndex);
                     Cmb_UserDel.Items.RemoveAt(Cmb_UserDel.SelectedIndex);
                     Globals.ComObj.iProgressBarState = (int)Globals.ProcessDlgState.ModeDeleteData;
                   }

@@ -356,6 +356,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
                                             #endregion
                                             Finish.ResetedPWFinish = sForNewPassword;
                                             Finish.lbl_Action.Text = Finish.ResetedPWFinish;
+                                            break; // zurückgesetzt: weitere Benutzer gleichen Namens nicht mehr prüfen
 
                                         }
                                         else Error = Globals.Error.WrongWedding;
