@@ -384,6 +384,16 @@ namespace ZennoLin
             // startwerte senden
             ComObj.iProgressBarState = 0;
             ComObj.iProgressBarStateMax = Max;
+            // unter Mono stürzen zwei Threads mit Fenstern ab: dort zeigt ihn der aufrufende Thread sofort, ohne zu warten
+            if (System.Type.GetType("Mono.Runtime") != null)
+            {
+                // ein noch offener dialog, dessen timer das schließen noch nicht gesehen hat, wird weiter benutzt
+                if (Application.OpenForms["Process"] == null)
+                    new Process().Show();
+                // zeichnen lassen, bevor der aufrufer weiterarbeitet
+                Application.DoEvents();
+                return;
+            }
             // dialog in einem thread starten
             ThreadStart DlgStart = new ThreadStart(ProcessDlg);
             Thread WorkerThread = new Thread(DlgStart);
@@ -395,6 +405,15 @@ namespace ZennoLin
         {
             // schließen des dialoges
             ComObj.bShowProcessState = false;
+        }
+
+        static public void NumericUpDown_Leave(object sender, EventArgs e)
+        {
+            // getippte zahl übernehmen: mono verwirft sie beim verlassen, wenn sie nicht mit enter bestätigt wurde
+            NumericUpDown Num = (NumericUpDown)sender;
+            decimal Typed;
+            if (decimal.TryParse(Num.Text, out Typed))
+                Num.Value = Math.Min(Math.Max(Typed, Num.Minimum), Num.Maximum);
         }
 
         static public string DateTimeMySql()

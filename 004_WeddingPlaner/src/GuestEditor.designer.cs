@@ -281,6 +281,7 @@ namespace ZennoLin
 		this.NumOfBedsExist.Name = "NumOfBedsExist";
 		this.NumOfBedsExist.Size = new System.Drawing.Size(143, 20);
 		this.NumOfBedsExist.TabIndex = 2;
+		this.NumOfBedsExist.Leave += new System.EventHandler(Globals.NumericUpDown_Leave);
 		this.NumOfBedsExist.Value = new decimal(new int[] {
             1,
             0,
@@ -332,6 +333,7 @@ namespace ZennoLin
 		this.NumOfNights.Name = "NumOfNights";
 		this.NumOfNights.Size = new System.Drawing.Size(143, 20);
 		this.NumOfNights.TabIndex = 9;
+		this.NumOfNights.Leave += new System.EventHandler(Globals.NumericUpDown_Leave);
 		this.label8.AutoSize = true;
 		this.label8.ForeColor = System.Drawing.Color.AliceBlue;
 		this.label8.Location = new System.Drawing.Point(5, 210);
@@ -388,6 +390,7 @@ namespace ZennoLin
             0,
             0});
 		this.NumOfPersons.ValueChanged += new System.EventHandler(this.NumOfPersons_ValueChanged);
+		this.NumOfPersons.Leave += new System.EventHandler(Globals.NumericUpDown_Leave);
 		this.label4.AutoSize = true;
 		this.label4.ForeColor = System.Drawing.Color.AliceBlue;
 		this.label4.Location = new System.Drawing.Point(6, 18);

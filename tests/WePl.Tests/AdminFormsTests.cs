@@ -258,7 +258,9 @@ namespace WePl.Tests
         {
             Form1 Main = Start();
             Options Opt = Open<Options>(Main, "OptionsEditLink");
-            Ui.Call(() => Ui.Get<NumericUpDown>(Opt, "numAutoUpdate").Value = 1);
+            // getippt und verlassen wie mit einem Klick auf "Speichern", ohne Enter
+            TextBox Typed = Ui.Get<TextBox>(Ui.Get<NumericUpDown>(Opt, "numAutoUpdate"), "txtView");
+            Ui.Call(() => { Typed.Select(); Typed.SelectAll(); Typed.SelectedText = "1"; Ui.Get<Button>(Opt, "btnSave").Select(); });
             Ui.Click(Opt, "btnSave");
             Ui.WaitUntil(() => Globals.AutoUpdateIntervall == 60000);
 

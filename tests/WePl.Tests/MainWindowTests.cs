@@ -291,8 +291,12 @@ namespace WePl.Tests
             Ui.Click(About, "Btn_Close");
             Ui.WaitUntil(() => !Ui.OpenForms().OfType<AboutWePl>().Any());
 
-            Globals.ProcessDlgShow(4);
-            ZennoLin.Process Progress = Ui.WaitForm<ZennoLin.Process>();
+            // der Dialog steht schon, während der aufrufende (UI-)Thread noch arbeitet
+            ZennoLin.Process Progress = Ui.Call(() =>
+            {
+                Globals.ProcessDlgShow(4);
+                return Application.OpenForms.OfType<ZennoLin.Process>().Single(f => f.Visible);
+            });
             Globals.ComObj.iProgressBarState = 3;
             ProgressBar Bar = Ui.Get<ProgressBar>(Progress, "progressBar1");
             Ui.WaitUntil(() => Bar.Maximum == 4 && Bar.Value == 3);

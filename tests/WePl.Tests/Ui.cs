@@ -68,14 +68,7 @@ namespace WePl.Tests
 
         public static Form[] OpenForms()
         {
-            return Call(() =>
-            {
-                while (true)
-                {
-                    try { return Application.OpenForms.Cast<Form>().ToArray(); }
-                    catch (InvalidOperationException) { }   // der Fortschrittsdialog hat einen eigenen Thread
-                }
-            });
+            return Call(() => Application.OpenForms.Cast<Form>().ToArray());
         }
 
         /// <summary>wartet, bis probe etwas liefert</summary>

@@ -75,6 +75,7 @@ namespace ZennoLin
             this.numAutoUpdate.Name = "numAutoUpdate";
             this.numAutoUpdate.Size = new System.Drawing.Size(45, 20);
             this.numAutoUpdate.TabIndex = 1;
+            this.numAutoUpdate.Leave += new System.EventHandler(Globals.NumericUpDown_Leave);
             // 
             // label2
             // 

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace ZennoLin
 {
     /// <summary>
-    /// Fortschrittsdialog, den Globals.ProcessDlgShow in einem eigenen Thread anzeigt
+    /// Fortschrittsdialog, den Globals.ProcessDlgShow in einem eigenen Thread anzeigt (unter Mono im aufrufenden)
     /// </summary>
     public partial class Process : Form
     {
@@ -13,26 +13,6 @@ namespace ZennoLin
         public Process()
         {
             InitializeComponent();
-        }
-
-        /// <summary>
-        /// Globals.ProcessDlg zeigt den Dialog in einem eigenen Thread. Unter Mono nutzen zwei Threads mit Fenstern
-        /// dieselben nicht threadsicheren Bibliotheken (X-Eingabemethode, libgdiplus) und das Programm stürzt ab oder
-        /// hängt: dort zeigt ihn der Thread des ersten Fensters, sobald er frei ist, und der Aufrufer wartet nicht.
-        /// </summary>
-        public new DialogResult ShowDialog()
-        {
-            Form Main = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
-            if (Type.GetType("Mono.Runtime") == null || Main == null)
-                return base.ShowDialog();
-
-            Main.BeginInvoke(new MethodInvoker(delegate
-            {
-                // nur, wenn der Dialog nicht schon wieder geschlossen wurde
-                if (ComObj.bShowProcessState)
-                    Show();
-            }));
-            return DialogResult.None;
         }
 
         private void Process_Load(object sender, EventArgs e)
