@@ -115,7 +115,7 @@ namespace WePl.Tests
         /// </summary>
         private static void Main(string[] args)
         {
-            Ui.Post(() => new Form1(new[] { args[0] }).Show());
+            Launch(args[0]);
             Assert.Contains("nicht mehr aktuell", Ui.Answer(DialogResult.Yes));
             Db.Exec("DELETE FROM wepl_options WHERE id = " + args[1]);
             Assert.Contains("runtergeladen", Ui.Answer(DialogResult.OK, 60000));

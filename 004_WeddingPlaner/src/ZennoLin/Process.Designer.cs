@@ -53,6 +53,7 @@ namespace ZennoLin
             // 
             // timer1
             // 
+            this.timer1.Enabled = true;
             this.timer1.Interval = 100;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
@@ -72,7 +73,6 @@ namespace ZennoLin
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Wedding Planer";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.Process_Load);
             this.ResumeLayout(false);
         }
 

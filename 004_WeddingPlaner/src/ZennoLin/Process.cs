@@ -15,12 +15,6 @@ namespace ZennoLin
             InitializeComponent();
         }
 
-        private void Process_Load(object sender, EventArgs e)
-        {
-            // der Timer läuft auf dem Thread, der den Dialog zeigt
-            timer1.Start();
-        }
-
         private void timer1_Tick(object sender, EventArgs e)
         {
             // schließen, sobald Globals.ProcessDlgClose gerufen wurde
