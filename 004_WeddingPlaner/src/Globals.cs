@@ -5,6 +5,7 @@ using System.Text;
 using System.Timers;
 using System.Windows.Forms;
 using System.Collections;
+using System.Linq;
 using System.Diagnostics;
 using System.Reflection;
 using System.IO;
@@ -389,7 +390,13 @@ namespace ZennoLin
             {
                 // ein noch offener dialog, dessen timer das schließen noch nicht gesehen hat, wird weiter benutzt
                 if (Application.OpenForms["Process"] == null)
-                    new Process().Show();
+                {
+                    Process ProcessDialog = new Process();
+                    // maus und tastatur an die schon offenen fenster verwirft er, solange er steht: ohne mono ist deren thread beschäftigt
+                    ProcessDialog.BusyForms.AddRange(Application.OpenForms.Cast<Form>());
+                    Application.AddMessageFilter(ProcessDialog);
+                    ProcessDialog.Show();
+                }
                 // zeichnen lassen, bevor der aufrufer weiterarbeitet
                 Application.DoEvents();
                 return;

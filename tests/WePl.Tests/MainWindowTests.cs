@@ -291,12 +291,23 @@ namespace WePl.Tests
             Ui.Click(About, "Btn_Close");
             Ui.WaitUntil(() => !Ui.OpenForms().OfType<AboutWePl>().Any());
 
-            // der Dialog steht schon, während der aufrufende (UI-)Thread noch arbeitet
-            ZennoLin.Process Progress = Ui.Call(() =>
+            // der Dialog steht schon, während der aufrufende (UI-)Thread noch arbeitet; ein Klick ins Hauptfenster gilt so lange nicht,
+            // auch wenn er (wie beim Demo-Hinweis) zwischendurch geschlossen werden sollte, während eine MessageBox ihn sperrte
+            LinkLabel Beds = Ui.Get<LinkLabel>(Main, "BedLocationEditLink");
+            ZennoLin.Process Progress = null;
+            Ui.Post(() =>
             {
+                Globals.ProcessDlgShow(0);
+                Globals.ProcessDlgClose();
+                MessageBox.Show("Hinweis");
+                Ui.QueueClick(Beds);
                 Globals.ProcessDlgShow(4);
-                return Application.OpenForms.OfType<ZennoLin.Process>().Single(f => f.Visible);
+                Progress = Application.OpenForms.OfType<ZennoLin.Process>().Single(f => f.Visible);
             });
+            System.Threading.Thread.Sleep(500);
+            Assert.Equal("Hinweis", Ui.Answer());
+            Ui.WaitUntil(() => Progress != null || Ui.OpenForms().OfType<GuestList>().Any());
+            Assert.Empty(Ui.OpenForms().OfType<GuestList>());
             Globals.ComObj.iProgressBarState = 3;
             ProgressBar Bar = Ui.Get<ProgressBar>(Progress, "progressBar1");
             Ui.WaitUntil(() => Bar.Maximum == 4 && Bar.Value == 3);

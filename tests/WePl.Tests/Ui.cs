@@ -143,6 +143,17 @@ namespace WePl.Tests
             Post(() => m.Invoke(l, new object[] { new LinkLabelLinkClickedEventArgs(l.Links.Count > 0 ? l.Links[0] : null, MouseButtons.Left) }));
         }
 
+        /// <summary>legt einen linken Mausklick auf c in die Nachrichtenschlange, wie X11 ihn liefert (auf dem UI-Thread rufen)</summary>
+        public static void QueueClick(Control c)
+        {
+            Type Msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+            MethodInfo PostMessage = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic,
+                null, new[] { typeof(IntPtr), Msg, typeof(IntPtr), typeof(IntPtr) }, null);
+            IntPtr At = (IntPtr)(c.Height / 2 << 16 | 5);
+            PostMessage.Invoke(null, new object[] { c.Handle, Enum.ToObject(Msg, 0x201), (IntPtr)1, At });
+            PostMessage.Invoke(null, new object[] { c.Handle, Enum.ToObject(Msg, 0x202), IntPtr.Zero, At });
+        }
+
         /// <summary>schließt alle offenen Fenster (Aufräumen nach einem Test)</summary>
         public static void CloseAll()
         {
