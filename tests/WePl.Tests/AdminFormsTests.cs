@@ -132,10 +132,16 @@ namespace WePl.Tests
             Assert.Equal(Globals.QST_ASKDELETE, Ui.Answer(DialogResult.No));
             Assert.Equal("2", Db.Scalar("SELECT COUNT(*) FROM global_user WHERE name = '" + Victim + "'"));
 
+            Ui.Call(() => Ui.Focus(Del));
             Ui.Click(Del, "Btn_UserDel");
             Ui.Answer(DialogResult.Yes);
             Ui.WaitUntil(() => Db.Scalar("SELECT COUNT(*) FROM global_user WHERE id_wedding = " + WeddingId + " AND name = '" + Victim + "'") == "0");
             Assert.Equal(Kept.ToString(), Db.Scalar("SELECT GROUP_CONCAT(id) FROM global_user WHERE name = '" + Victim + "'"));
+
+            // der Fortschrittsdialog geht, auch wenn der modale Dialog dabei das aktive Fenster ist, und der nimmt danach wieder Klicks an
+            Ui.WaitUntil(() => !Ui.OpenForms().OfType<ZennoLin.Process>().Any(), 5000);
+            Ui.Call(() => Ui.QueueClick(Ui.Get<Button>(Del, "Btn_Close")));
+            Ui.WaitUntil(() => !Ui.OpenForms().Contains(Del), 5000);
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -152,6 +153,18 @@ namespace WePl.Tests
             IntPtr At = (IntPtr)(c.Height / 2 << 16 | 5);
             PostMessage.Invoke(null, new object[] { c.Handle, Enum.ToObject(Msg, 0x201), (IntPtr)1, At });
             PostMessage.Invoke(null, new object[] { c.Handle, Enum.ToObject(Msg, 0x202), IntPtr.Zero, At });
+        }
+
+        [DllImport("libX11")]
+        private static extern int XSetInputFocus(IntPtr Display, IntPtr Window, int RevertTo, IntPtr Time);
+
+        /// <summary>gibt f den Fokus von X, wie ein Fenstermanager beim Klick hinein: Mono macht es so zum aktiven Fenster (auf dem UI-Thread rufen)</summary>
+        public static void Focus(Form f)
+        {
+            Assembly Swf = typeof(Control).Assembly;
+            object Hwnd = Swf.GetType("System.Windows.Forms.Hwnd").GetMethod("ObjectFromHandle").Invoke(null, new object[] { f.Handle });
+            FieldInfo Display = Swf.GetType("System.Windows.Forms.XplatUIX11").GetField("DisplayHandle", BindingFlags.Static | BindingFlags.NonPublic);
+            XSetInputFocus((IntPtr)Display.GetValue(null), Get<IntPtr>(Hwnd, "whole_window"), 1, IntPtr.Zero);
         }
 
         /// <summary>schließt alle offenen Fenster (Aufräumen nach einem Test)</summary>

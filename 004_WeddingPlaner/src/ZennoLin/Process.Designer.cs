@@ -73,7 +73,7 @@ namespace ZennoLin
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Wedding Planer";
             this.TopMost = true;
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Process_FormClosed);
+            this.Disposed += new System.EventHandler(this.Process_Disposed);
             this.ResumeLayout(false);
         }
 

@@ -24,6 +24,9 @@ namespace ZennoLin
             if (!ComObj.bShowProcessState)
             {
                 Close();
+                // mono übergeht Close, solange ein anderes modales fenster aktiv ist (UserDelete): dann so verwerfen; nur einen, den eine messagebox sperrt, lassen
+                if (!IsDisposed && Enabled && !Modal)
+                    Dispose();
                 return;
             }
 
@@ -36,9 +39,9 @@ namespace ZennoLin
             }
         }
 
-        private void Process_FormClosed(object sender, FormClosedEventArgs e)
+        private void Process_Disposed(object sender, EventArgs e)
         {
-            // erst hier: unter mono bleibt er offen, solange eine messagebox ihn sperrt, und wird dann weiter benutzt
+            // erst hier (Close verwirft ihn auch): unter mono bleibt er offen, solange eine messagebox ihn sperrt, und wird dann weiter benutzt
             Application.RemoveMessageFilter(this);
         }
 
