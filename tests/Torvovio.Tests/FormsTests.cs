@@ -199,5 +199,29 @@ namespace Torvovio.Tests
                 Assert.Empty(lv.Open(row.SubItems[2]).Items);
             });
         }
+
+        [Fact]
+        public void PermissionListView_EscapeKeepsTheValue_MouseDownIsRaised()
+        {
+            OnForm(f =>
+            {
+                var lv = new Perms { Permissions = true, Size = new Size(500, 200) };
+                lv.Columns.Add("Bereich", 100);
+                lv.Columns.Add("Lesen", 100);
+                var row = lv.Items.Add("Gäste");
+                row.SubItems.Add("erlaubt").Tag = "erlaubteingeschränktverboten";
+                f.Controls.Add(lv);
+                int downs = 0;
+                lv.MouseDown += (s, e) => downs++;
+                Application.DoEvents();
+
+                var cmb = lv.Open(row.SubItems[1]);
+                Assert.Equal(1, downs);
+                cmb.SelectedIndex = 2;
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cmb, new object[] { new KeyEventArgs(Keys.Escape) });
+                Assert.Empty(lv.Controls.OfType<TorvovioDropDown>());
+                Assert.Equal("erlaubt", row.SubItems[1].Text);
+            });
+        }
     }
 }

@@ -141,6 +141,7 @@ namespace Torvovio.Forms
 		/// <param name="e">MouseEvent</param>
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
+			base.OnMouseDown(e);
 			if (e.Clicks >= 2 && e.Button == MouseButtons.Left)
 			{
 				if (this.LabelsEdit || this.Permissions)
@@ -151,11 +152,16 @@ namespace Torvovio.Forms
 					{
 						item.Focused = true;
 						this.SelectedSubitem = item.GetSubItemAt(e.X, e.Y);
-						while (this.SelectedSubitem == null)
+						while (this.SelectedSubitem == null && item.SubItems.Count < this.Columns.Count)
 						{
 							item.SubItems.Add("");
 							this.SelectedSubitem = item.GetSubItemAt(e.X, e.Y);
 
+						}
+						if (this.SelectedSubitem == null) // rechts neben der letzten Spalte
+						{
+							this.FullRowSelect = false;
+							return;
 						}
 						Rectangle rec;
 						if (item.SubItems[0] == this.SelectedSubitem)
@@ -279,6 +285,7 @@ namespace Torvovio.Forms
 					this.SetSubitems();
 				}
 				this.Controls.Remove(cmb);
+				this.BeginInvoke(new MethodInvoker(cmb.Dispose)); // erst nach dem Ereignis freigeben
 				this.SelectedSubitem = null;
 			}
 		}
@@ -334,8 +341,10 @@ namespace Torvovio.Forms
 			}
 			else if (cmb != null && e.KeyValue == 27)
 			{
+				cmb.LostFocus -= new EventHandler(this.cmbPerms_LostFocus); // Abbrechen: die Auswahl nicht übernehmen
 				this.Focus();
 				this.Controls.Remove(cmb);
+				this.BeginInvoke(new MethodInvoker(cmb.Dispose));
 			}
 		}
 
@@ -373,6 +382,7 @@ namespace Torvovio.Forms
 				{
 					this.SelectedSubitem.Text = txt.Text;
 					this.Controls.Remove(txt);
+					this.BeginInvoke(new MethodInvoker(txt.Dispose));
 					this.SelectedSubitem = null;
 				}
 			}

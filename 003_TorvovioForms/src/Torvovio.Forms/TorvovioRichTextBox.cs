@@ -186,7 +186,7 @@ namespace Torvovio.Forms
             get { return m_ColMandatoryBackGround; }
             set
             {
-                if (IsMandatoryField)
+                if (IsMandatoryField && Enabled && !ReadOnly)
                 {
                     BackColor = value;
                 }
@@ -205,7 +205,7 @@ namespace Torvovio.Forms
             set
             {
                 m_ColBackGround = value;
-                if (!IsMandatoryField)
+                if (!IsMandatoryField && Enabled && !ReadOnly)
                 {
                     BackColor = value;
                 }

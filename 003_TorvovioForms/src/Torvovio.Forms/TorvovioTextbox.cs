@@ -256,7 +256,7 @@ namespace Torvovio.Forms
             get { return m_ColMandatoryBackGround; }
             set
             {
-                if (IsMandatoryField)
+                if (IsMandatoryField && Enabled && !ReadOnly)
                 {
                     BackColor = value;
                 }
@@ -276,7 +276,7 @@ namespace Torvovio.Forms
             set
             {
                 m_ColBackGround = value;
-                if (!IsMandatoryField)
+                if (!IsMandatoryField && Enabled && !ReadOnly)
                 {
                     BackColor = value;
                 }
