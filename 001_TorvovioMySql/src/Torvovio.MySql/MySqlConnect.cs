@@ -145,29 +145,29 @@ namespace Torvovio.MySql
                 if (MySqlCon.State == ConnectionState.Open)
                 {
                     MySqlCommand SQLCommand = new MySqlCommand(sCommandString, MySqlCon);
-                    MySqlDataReader SQLReader;
-
-                    SQLReader = SQLCommand.ExecuteReader();
-                    if (SQLReader != null)
+                    using (MySqlDataReader SQLReader = SQLCommand.ExecuteReader()) // schließt den Reader auch bei einem Fehler
                     {
-                        for (int i = 0; i < SQLReader.FieldCount; i++)
+                        if (SQLReader != null)
                         {
-                            dtResults.Columns.Add(SQLReader.GetName(i));
-                        }
-
-                        //  Stores the SQL query into a dataset to pass
-                        //  back to the client
-                        while (SQLReader.Read())
-                        {
-                            DataRow dataRow = dtResults.NewRow();
                             for (int i = 0; i < SQLReader.FieldCount; i++)
                             {
-                                dataRow[i] = SQLReader[i];
+                                dtResults.Columns.Add(SQLReader.GetName(i));
                             }
-                            dtResults.Rows.Add(dataRow);
+
+                            //  Stores the SQL query into a dataset to pass
+                            //  back to the client
+                            while (SQLReader.Read())
+                            {
+                                DataRow dataRow = dtResults.NewRow();
+                                for (int i = 0; i < SQLReader.FieldCount; i++)
+                                {
+                                    dataRow[i] = SQLReader[i];
+                                }
+                                dtResults.Rows.Add(dataRow);
+                            }
                         }
+                        SQLReader.Close();
                     }
-                    SQLReader.Close();
                     iTries = 0;
                     return dtResults;
                 }
