@@ -12,7 +12,7 @@ namespace Torvovio.Utilities {
 
         public void WriteLog(string Text) {
             if(sw != null) {
-                sw.WriteLine("[" + System.DateTime.Now.ToString("yyMMdd hh:mm:ss") + "] " + Text + "\n");
+                sw.WriteLine("[" + System.DateTime.Now.ToString("yyMMdd HH:mm:ss") + "] " + Text + "\n");
                 sw.Flush();
             }
         }
