@@ -160,14 +160,21 @@ namespace ZennoLin
 							break;
 						}
 					}
-					IdsToDelete.Add(GuestNames.Items[(GuestNames.Items.Count) -1].Tag);
+					if(GuestNames.Items[(GuestNames.Items.Count) -1].Tag != null) {  //nur gespeicherte Personen löschen
+						IdsToDelete.Add(GuestNames.Items[(GuestNames.Items.Count) -1].Tag);
+					}
 					GuestNames.Items[(GuestNames.Items.Count) -1].Remove();
+					i--;  //so lange entfernen, bis die Liste zur Anzahl passt
 					
 				} else if(GuestNames.Items.Count < i) {
 					GuestNames.Items.Add("");
 					GuestNames.Items[(GuestNames.Items.Count) -1].BackColor = Color.FromArgb(255,192,192);
 					GuestNames.Items[(GuestNames.Items.Count) -1].SubItems.Add("");
 					GuestNames.Items[(GuestNames.Items.Count) -1].SubItems.Add("");
+					if(IdsToDelete.Count > 0) {  //die zuletzt entfernte gespeicherte Person wieder verwenden
+						GuestNames.Items[(GuestNames.Items.Count) -1].Tag = IdsToDelete[IdsToDelete.Count -1];
+						IdsToDelete.RemoveAt(IdsToDelete.Count -1);
+					}
 				} else {
 					GuestNames.Items[i-1].BackColor = Color.FromArgb(255,192,192);
 				}
@@ -219,6 +226,7 @@ namespace ZennoLin
 		
 		void savebtn_Click(object sender, EventArgs e)
 		{
+			bool bNewGuest = Guest.Id == -1;
 			try {
 				if(cmbState.SelectedIndex == 2 && cmbBed.SelectedIndex >= 2) {
 					DialogResult Result = MessageBox.Show("Wird eine Unterbringung wirklich benötigt, wenn die Person(en) nicht zur Feier kommen?","Warnung",MessageBoxButtons.YesNoCancel,MessageBoxIcon.Warning);
@@ -248,7 +256,8 @@ namespace ZennoLin
 						MessageBox.Show("Du hast nicht alle erforderlichen Felder ausgefüllt","Fehler",MessageBoxButtons.OK,MessageBoxIcon.Error);
 					} else {
 						if(Guest.Id == -1) {
-							DataTable Dt = Globals.MySqlCon.ReturnCmd("SELECT Auto_INCREMENT FROM information_schema.TABLES WHERE table_name = 'wepl_guests'");
+							Globals.MySqlCon.DoNoReturnCmd("INSERT INTO wepl_guests (id_wedding) VALUES (" + Globals.User.WeddingId + ")");  //die id beim Anlegen vergeben lassen
+							DataTable Dt = Globals.MySqlCon.ReturnCmd("SELECT LAST_INSERT_ID()");
 							if(Dt != null) {
 								foreach(DataRow Dr in Dt.Rows) {
 									Guest.Id = Convert.ToInt32(Dr[0].ToString());
@@ -283,8 +292,11 @@ namespace ZennoLin
 				}
 				
 			} catch (Exception exc) {
-				Globals.MySqlCon.DoNoReturnCmd("DELETE FROM wepl_guests WHERE id = " + Guest.Id);
-				Globals.MySqlCon.DoNoReturnCmd("DELETE FROM wepl_beds_need WHERE id_guests = " + Guest.Id);
+				if(bNewGuest) {  //nur einen eben angelegten Gast wieder entfernen
+					Globals.MySqlCon.DoNoReturnCmd("DELETE FROM wepl_guests WHERE id = " + Guest.Id);
+					Globals.MySqlCon.DoNoReturnCmd("DELETE FROM wepl_beds_need WHERE id_guests = " + Guest.Id);
+					Guest.Id = -1;
+				}
 				Globals.ProcessDlgClose();
 				MessageBox.Show(exc.Message,"Fehler",MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}

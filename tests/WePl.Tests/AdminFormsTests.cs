@@ -166,6 +166,22 @@ namespace WePl.Tests
         }
 
         [Fact]
+        public void Permissions_UntickingSuperAdminAllowsNothing()
+        {
+            string Other = Db.Name("super");
+            int OtherId = Db.NewUser(Other, Password, WeddingId, Db.SuperAdmin);
+            PermissionsEditor Pe = Open<PermissionsEditor>(Open<MasterDataAdmin>(Start(NewSuperAdmin()), "UserPermissionsLink"), "btnPermissions");
+            Choose(Ui.Get<TorvovioDropDown>(Pe, "cmbGroup"), Other);
+            CheckBox Super = Ui.Get<CheckBox>(Pe, "chkSuperadmin");
+            Ui.Call(() => Super.Checked = false);
+            Ui.Click(Pe, "btnSave");
+
+            Permissions Expected = new Permissions();
+            Expected.SetPermissions("10".PadRight(Globals.iPERMSTRINGLENGTH, '0'));   // nur noch aktiviert
+            Ui.WaitUntil(() => Db.Scalar("SELECT permissions FROM global_user WHERE id = " + OtherId) == Expected.GetPermissions());
+        }
+
+        [Fact]
         public void Permissions_SuperAdminSeesEveryUser()
         {
             PermissionsEditor Pe = Open<PermissionsEditor>(Open<MasterDataAdmin>(Start(NewSuperAdmin()), "UserPermissionsLink"), "btnPermissions");

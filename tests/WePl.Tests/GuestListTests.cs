@@ -124,6 +124,62 @@ namespace WePl.Tests
             Shows(List(Dlg, "lvGuests"), "Schmidt|1|Hans Schmidt|eingeladen|nicht erforderlich|Nachbarn|");
         }
 
+        private static GuestEditor EditGroup(GuestList Dlg, string FamName)
+        {
+            Select(List(Dlg, "lvGuests"), FamName);
+            Ui.Click(Dlg, "btnGuestEdit");
+            return Ui.WaitForm<GuestEditor>();
+        }
+
+        /// <summary>tippt die Anzahl der Personen; jede gefüllte Zeile, die dadurch wegfällt, wird nach der Frage gelöscht</summary>
+        private static void Persons(GuestEditor Editor, int Number, int Questions = 0)
+        {
+            NumericUpDown Num = Ui.Get<NumericUpDown>(Editor, "NumOfPersons");
+            Ui.Post(() => Num.Value = Number);
+            for (int i = 0; i < Questions; i++) Ui.Answer(DialogResult.Yes);
+            Ui.WaitUntil(() => Ui.Call(() => Ui.Get<TorvovioListView>(Editor, "GuestNames").Items.Count) == Number);
+        }
+
+        private static string[] FirstNames(int GroupId)
+        {
+            return Db.Query("SELECT firstname FROM wepl_beds_need WHERE id_guests = " + GroupId + " ORDER BY id").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()).ToArray();
+        }
+
+        [Fact]
+        public void EditGroup_FewerPersons_DeletesExactlyThose_AFreedRowIsReused_AFailedSaveKeepsTheGroup()
+        {
+            int Id = Group("Schmidt", 1, "Hans", "Grete", "Karl", "Otto");
+            GuestList Dlg = Open("GuestListLink", 0);
+            GuestEditor Editor = EditGroup(Dlg, "Schmidt");
+            Persons(Editor, 5);
+            Persons(Editor, 3, 1);   // die neue, leere Zeile ohne Frage, Otto nach der Frage
+            SaveEditor(Editor);
+            Assert.Equal(new[] { "Hans", "Grete", "Karl" }, FirstNames(Id));
+            Shows(List(Dlg, "lvGuests"), "Schmidt|3|Hans Schmidt, Grete Schmidt, Karl Schmidt|eingeladen|nicht erforderlich|Familie|");
+
+            Editor = EditGroup(Dlg, "Schmidt");
+            Persons(Editor, 1, 2);   // Karl und Grete in einem Schritt
+            Persons(Editor, 2);
+            Ui.Call(() => { ListViewItem i = Ui.Get<TorvovioListView>(Editor, "GuestNames").Items[1]; i.Text = "Schmidt"; i.SubItems[1].Text = "Greta"; });
+            SaveEditor(Editor);
+            Assert.Equal(new[] { "Hans", "Greta" }, FirstNames(Id));
+            Shows(List(Dlg, "lvGuests"), "Schmidt|2|Hans Schmidt, Greta Schmidt|eingeladen|nicht erforderlich|Familie|");
+
+            Editor = EditGroup(Dlg, "Schmidt");
+            Db.Exec("RENAME TABLE wepl_beds_need TO wepl_beds_need_weg");   // das Speichern der Personen schlägt fehl
+            try
+            {
+                Ui.Click(Editor, "savebtn");
+                Ui.Answer();
+            }
+            finally
+            {
+                Db.Exec("RENAME TABLE wepl_beds_need_weg TO wepl_beds_need");
+            }
+            Assert.Equal("Schmidt", Db.Scalar("SELECT famname FROM wepl_guests WHERE id = " + Id));
+            Assert.Equal(new[] { "Hans", "Greta" }, FirstNames(Id));
+        }
+
         [Fact]
         public void DeleteGroup_RemovesPersonsOfferedBedsAndTheirAllocations()
         {

@@ -263,6 +263,22 @@ namespace WePl.Tests
             Assert.Equal("vom anderen", Get("message", "wepl_messages"));
         }
 
+        /// <summary>ohne Gruppe gibt es nur "Privat" und "Gemeinsam"</summary>
+        [Fact]
+        public void Notes_UserWithoutGroup_SharedNoteListedAndKeptShared()
+        {
+            Db.Exec("INSERT INTO wepl_messages (id_wedding,id_user,message,title,type,createdate) VALUES (" + WeddingId + ",0,'alt','Gäste','note',NOW())");
+            string Name = Db.Name("ohne");
+            Db.NewUser(Name, Password, WeddingId, Permissions.GetPermissionsNewUserAsAdmin(), "");
+            MessageCenter Mc = OpenNotes(Start(Name));
+            Assert.Equal("Gäste", Nodes(Mc, 1).Single().Text);
+            Write(Mc, Nodes(Mc, 1)[0], null, "neu");
+            Write(Mc, Ui.Call(() => Ui.Get<TreeView>(Mc, "treeView1").Nodes[0]));
+            Ui.Post(Mc.Close);
+            Ui.WaitUntil(() => !Ui.OpenForms().OfType<MessageCenter>().Any());
+            Assert.Equal("0 neu", Get("CONCAT_WS(' ',id_user,message)", "wepl_messages"));
+        }
+
         [Fact]
         public void Notes_FollowNotesEditorRights()
         {

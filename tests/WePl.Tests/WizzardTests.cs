@@ -137,6 +137,27 @@ namespace WePl.Tests
         }
 
         [Fact]
+        public void NewWedding_AFailingStepAfterTheWeddingIsSaved_LeavesNoRowsBehind()
+        {
+            string Name = Db.Name("wizfehl"), User = Db.Name("wizfehlpaar");
+            string Before = Db.Scalar("SELECT MAX(id) FROM global_weddings");
+            Wizzard W = FromLogin("lnkWeddingAdd");
+            NewWeddingUpToOverview(W, Name, User);
+            Db.Exec("RENAME TABLE wepl_tasks TO wepl_tasks_weg");   // die Vorlagen lassen sich nicht lesen
+            try
+            {
+                Press(W, "Btn_Next");
+                Ui.Answer();
+            }
+            finally
+            {
+                Db.Exec("RENAME TABLE wepl_tasks_weg TO wepl_tasks");
+            }
+            Assert.Equal("0|0|0", Db.Scalar("SELECT CONCAT_WS('|',(SELECT COUNT(*) FROM global_weddings WHERE name = '" + Name + "'),(SELECT COUNT(*) FROM global_user WHERE name = '"
+                + User + "'),(SELECT COUNT(*) FROM wepl_dates WHERE id_wedding > " + Before + "))"));
+        }
+
+        [Fact]
         public void WeplRegister_DemoKeyKeepsTrial_UnknownKeyRefused()
         {
             int Demo = NewWedding(Demo: true);
@@ -160,7 +181,7 @@ namespace WePl.Tests
 
         /// <summary>derselbe Name (und dieselbe Adresse) in einer dritten Hochzeit behält sein Passwort</summary>
         [Fact]
-        public void ResetPw_FromLogin_WrongInputSendsBack_NewPasswordStoredMailedShown_SameNameElsewhereKept()
+        public void ResetPw_FromLogin_WrongInputSendsBack_NewPasswordStoredAndMailedNotShown_SameNameElsewhereKept()
         {
             string User = Db.Name("wizvergessen");
             Db.NewUser(User, Password, WeddingId, Permissions.GetPermissionsViewOnly());
@@ -185,10 +206,11 @@ namespace WePl.Tests
             Next(W, "Übersicht");
             Next(W, "Fertig");
 
-            string NewPw = Ui.Call(() => Ui.Get<Wizzard_Finish>(W, "Finish").lbl_Action.Text);
+            string Shown = Ui.Call(() => Ui.Get<Wizzard_Finish>(W, "Finish").lbl_Action.Text);
+            string NewPw = System.Text.RegularExpressions.Regex.Match(Mails(), "Das Passwort für den Benutzer " + User + " wurde zurückgesetzt. Das neue Passwort lautet:\n(.+)\n").Groups[1].Value;
             Assert.Equal(Globals.GetMD5Hash(NewPw), Db.Scalar("SELECT password FROM global_user WHERE id_wedding = " + WeddingId + " AND name = '" + User + "'"));
             Assert.Equal(Globals.GetMD5Hash(Password), Db.Scalar("SELECT password FROM global_user WHERE id = " + Kept));
-            Assert.Contains("Das Passwort für den Benutzer " + User + " wurde zurückgesetzt. Das neue Passwort lautet:\n" + NewPw + "\n", Mails());
+            Assert.DoesNotContain(NewPw, Shown);
         }
 
         [Fact]

@@ -435,7 +435,7 @@ namespace ZennoLin
             foreach (ListViewItem LVItem in lstPermissionsEditor.Items)
                 foreach (ListViewItem.ListViewSubItem LVSubItem in LVItem.SubItems)
                     if (LVSubItem != LVItem.SubItems[0])
-                        LVSubItem.Text = "erlaubt"; 
+                        LVSubItem.Text = chkSuperadmin.Checked ? "erlaubt" : "verboten"; // ohne Superadmin nichts mehr erlaubt
         }
 
         private void btnSave_Click(Object sender, EventArgs e)

@@ -26,8 +26,7 @@ namespace ZennoLin
                     lbl_Action.Text = "Die Änderungen wurden gespeichert.";
                     break;
                 case Globals.Mode.ResetPw:
-                    // Das neue Passwort wird vom Wizzard eingetragen
-                    label1.Text = "Dein neues Passwort lautet (es wurde dir auch per Email zugesandt):";
+                    lbl_Action.Text = "Das neue Passwort wurde dir per Email zugesandt.";
                     break;
                 default:
                     lbl_Action.Text = string.Empty;

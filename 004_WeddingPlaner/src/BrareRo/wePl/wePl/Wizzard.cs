@@ -115,6 +115,7 @@ namespace ZennoLin
                     #region Add new Wedding
                     case (int)Globals.Mode.WeddingAdd: // Add a new wedding
                         DataTable dt = null;
+                        string weddingid = "-1";
                         
                         #region Save Wedding
 
@@ -151,7 +152,7 @@ namespace ZennoLin
                                                 this.Refresh();
 
                                                 #region Insert Weddingdates
-                                                string weddingid = dr["id"].ToString();
+                                                weddingid = dr["id"].ToString();
                                                 string sqlSaveDates = "INSERT INTO wepl_dates (id_wedding,eventdate,name) VALUES ";
                                                 if (NewWedding.DtmStandesamt.Date >= DateTime.Now.Date)
                                                 {
@@ -256,7 +257,11 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
                                                     Btn_Next_Click(this, null);
                                                 }
                                                 else
+                                                {
                                                     Error = Globals.Error.InsertFailed;
+                                                    Globals.MySqlCon.DoNoReturnCmd("DELETE FROM wepl_dates WHERE id_wedding = " + weddingid);
+                                                    Globals.MySqlCon.DoNoReturnCmd("DELETE FROM global_weddings WHERE id = " + weddingid); // Delete the global_weddings-entry
+                                                }
                                             }
                                             else
                                             {
@@ -280,6 +285,9 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
                             try
                             {
                                 Globals.MySqlCon.DoNoReturnCmd("DELETE FROM global_weddings WHERE name = '" + SqlEscape(NewWedding.ShortName) + "'"); // Delete the global_weddings-entry
+                                Globals.MySqlCon.DoNoReturnCmd("DELETE FROM global_user WHERE id_wedding = " + weddingid); // und was für sie schon gespeichert wurde
+                                Globals.MySqlCon.DoNoReturnCmd("DELETE FROM wepl_dates WHERE id_wedding = " + weddingid);
+                                Globals.MySqlCon.DoNoReturnCmd("DELETE FROM wepl_tasks WHERE id_wedding = " + weddingid);
                             }
                             catch { }
                         }
@@ -354,8 +362,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
                                                             );
                                             DoWork.Prgrs_SavingData.Value++; // Email send user
                                             #endregion
-                                            Finish.ResetedPWFinish = sForNewPassword;
-                                            Finish.lbl_Action.Text = Finish.ResetedPWFinish;
+                                            Finish.ResetedPWFinish = sForNewPassword; // nur per Email, nicht auf dem Bildschirm
                                             break; // zurückgesetzt: weitere Benutzer gleichen Namens nicht mehr prüfen
 
                                         }

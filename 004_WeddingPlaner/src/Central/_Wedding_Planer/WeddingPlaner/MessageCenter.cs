@@ -315,7 +315,7 @@ namespace ZennoLin
                             + Globals.User.Id 
                             + " OR id_user = 0";
                 //Create Where Part of possible Users
-                if (allRows != null)
+                if (allRows != null && Globals.User.Group != string.Empty)
                 {
                     foreach (DataRow curRow in allRows.Rows)
                     {
@@ -347,7 +347,7 @@ namespace ZennoLin
                         }
                         else
                         {
-                            tr = treeView1.Nodes[2].Nodes.Add(curRow["title"].ToString());
+                            tr = treeView1.Nodes[treeView1.Nodes.Count - 1].Nodes.Add(curRow["title"].ToString()); // "Gemeinsam" steht immer zuletzt
                         }
                         Messages.Insert(GetInsertPosition(tr.Parent)-1, new Message(curRow));
                     }
@@ -503,11 +503,11 @@ namespace ZennoLin
                 {
                     Messages[count].UserId = Globals.User.Id;
                 }
-                else if (treeView1.SelectedNode.Parent.Index == 1)
+                else if (treeView1.SelectedNode.Parent.Index == 1 && Globals.User.Group != string.Empty)
                 {
                     Messages[count].UserId = -Globals.User.Id;
                 }
-                else if (treeView1.SelectedNode.Parent.Index == 2)
+                else if (treeView1.SelectedNode.Parent.Index == treeView1.Nodes.Count - 1)
                 {
                     Messages[count].UserId = 0;
                 }
