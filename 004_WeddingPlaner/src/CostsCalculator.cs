@@ -90,6 +90,7 @@ namespace ZennoLin
 			// Dialog für den Windows Form-Designer erforderlich.
 			//
 			InitializeComponent();
+			this.mode = mode;
 		}
 	}
 }

@@ -154,6 +154,7 @@ namespace ZennoLin
         {
             Wizzard wizzard = new Wizzard(Globals.Mode.ResetPw);
             wizzard.ShowDialog();
+            wizzard.Dispose();
         }
 
         private void lnkWeddingAdd_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -167,12 +168,14 @@ namespace ZennoLin
             {
                 cmbWedding.SelectedIndex = cmbWedding.Items.IndexOf(wizzard.NewWedding.ShortName);
             }
+            wizzard.Dispose();
         }
 
         private void lnkUserRegister_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Wizzard wizzard = new Wizzard(Globals.Mode.UserRegister);
             wizzard.ShowDialog();
+            wizzard.Dispose();
         }
     }
 }

@@ -593,6 +593,7 @@ namespace ZennoLin
 
                 Homepagebrowser homepageNavigation= new Homepagebrowser(txtHomepage.Text);
                 homepageNavigation.ShowDialog();
+                homepageNavigation.Dispose();
             }
         }
     }

@@ -82,6 +82,7 @@ namespace ZennoLin
             {
                 this.LoadEvents();
             }
+            timeTableEventAdd.Dispose();
         }
     }
 }

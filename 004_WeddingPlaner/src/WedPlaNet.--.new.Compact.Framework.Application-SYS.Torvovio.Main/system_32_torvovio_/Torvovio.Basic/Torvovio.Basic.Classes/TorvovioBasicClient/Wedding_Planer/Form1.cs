@@ -239,14 +239,14 @@ namespace ZennoLin
 				DateTime now = DateTime.Now;
 				DateTime value = this.dateTimePicker1.Value;
 				TimeSpan value2 = value.Subtract(now);
-				this.textBox10.Text = value2.TotalDays.ToString().Remove(value2.TotalDays.ToString().IndexOf(","));
+				this.textBox10.Text = ((long)value2.TotalDays).ToString();
 				this.textBox9.Text = value2.Hours.ToString();
 				this.textBox8.Text = value2.Minutes.ToString();
 				this.textBox7.Text = value2.Seconds.ToString();
-				this.textBox13.Text = value2.TotalHours.ToString().Remove(value2.TotalHours.ToString().IndexOf(","));
+				this.textBox13.Text = ((long)value2.TotalHours).ToString();
 				this.textBox12.Text = value2.Minutes.ToString();
 				this.textBox11.Text = value2.Seconds.ToString();
-				this.textBox16.Text = value2.TotalSeconds.ToString().Remove(value2.TotalSeconds.ToString().IndexOf(","));
+				this.textBox16.Text = ((long)value2.TotalSeconds).ToString();
 				this.ResumeLayout();
 			}
 			catch (Exception ex)
@@ -701,7 +701,7 @@ namespace ZennoLin
 									text += dataRow2["files_changed"].ToString();
 									text += "; ";
 								}
-								if (!System.IO.File.Exists("\\Torvovio.Updater.exe"))
+								if (!System.IO.File.Exists(Path.Combine(Directory.GetCurrentDirectory(), "Torvovio.Updater.exe")))
 								{
 									text += "Torvovio.Updater.exe; ";
 								}
@@ -843,7 +843,7 @@ namespace ZennoLin
 										Globals.User.Perms.WeddingEditor_Delete = false;
 										Globals.User.Perms.OwnWeddingEditor_View = false;
 										Globals.User.Perms.OwnWeddingEditor_Add = false;
-										Globals.User.Perms.TaskManagement_Edit = false;
+										Globals.User.Perms.OwnWeddingEditor_Edit = false;
 										Globals.User.Perms.OwnWeddingEditor_Delete = false;
 									}
 									else if (str2 == "Notizen")
