@@ -5,7 +5,7 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 
 mariadb -u root -e "SELECT 1" >/dev/null 2>&1 || service mariadb start || service mysql start
-mariadb -u root < 004_WeddingPlaner/db/wepl.sql
+mariadb -u root < db/wepl.sql
 
 dotnet build stubs/MailService/MailService.csproj -v q -nologo
 dotnet build stubs/Torvovio.Updater/Torvovio.Updater.csproj -v q -nologo

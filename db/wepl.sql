@@ -1,5 +1,5 @@
 -- Datenbank des Wedding Planer (MariaDB / MySQL)
--- Anlegen mit: mariadb -u root < 004_WeddingPlaner/db/wepl.sql
+-- Anlegen mit: mariadb -u root < db/wepl.sql
 -- Legt die Datenbank und den Benutzer an, die App.config nennt (Database, Username, Password).
 
 CREATE DATABASE IF NOT EXISTS wepl CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
