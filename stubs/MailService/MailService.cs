@@ -1,6 +1,6 @@
 // Stellvertreter für den Mail-Dienst des Herstellers (weplwebservice/functions.php), den es nicht mehr gibt.
 // Beantwortet den SOAP-Aufruf SendMail(sender, recipient, head, body) des Clients in
-// source/Wepl.WebService/Reference.cs und stellt jede Mail zu, indem er sie an eine Postfach-Datei
+// src/WeddingPlaner/Wepl.WebService/Reference.cs und stellt jede Mail zu, indem er sie an eine Postfach-Datei
 // (mbox) anhängt: Zeit, Absender, Empfänger, Betreff, Text.
 //
 // Aufruf: mono MailService.exe [Postfach-Datei] [Präfix]
