@@ -22,7 +22,7 @@ namespace Torvovio.Forms
 
         private Color m_ColBackGround = Color.White;
 
-        private Color m_ColMandatoryBackGround = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+        private Color m_ColMandatoryBackGround = Color.FromArgb(255, 192, 192);
 
         /// <summary>
         /// Aufrufen für Entwickler

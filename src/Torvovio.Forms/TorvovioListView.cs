@@ -328,7 +328,7 @@ namespace Torvovio.Forms
 		private void cmbPerms_KeyDown(object sender, KeyEventArgs e)
 		{
 			TorvovioDropDown cmb = sender as TorvovioDropDown;
-			if (cmb != null && e.KeyValue == 13)
+			if (cmb != null && e.KeyCode == Keys.Enter)
 			{
 				if (cmb.SelectedIndex > -1)
 				{
@@ -339,7 +339,7 @@ namespace Torvovio.Forms
 					this.Controls.Remove(cmb);
 				}
 			}
-			else if (cmb != null && e.KeyValue == 27)
+			else if (cmb != null && e.KeyCode == Keys.Escape)
 			{
 				cmb.LostFocus -= new EventHandler(this.cmbPerms_LostFocus); // Abbrechen: die Auswahl nicht übernehmen
 				this.Focus();
@@ -356,12 +356,12 @@ namespace Torvovio.Forms
 		private void txtEdit_KeyDown(object sender, KeyEventArgs e)
 		{
 			TorvovioTextBox txt = sender as TorvovioTextBox;
-			if (e.KeyValue == 13)
+			if (e.KeyCode == Keys.Enter)
 			{
 				item.Focused = true;
 				this.Focus();
 			}
-			else if (e.KeyValue == 27)
+			else if (e.KeyCode == Keys.Escape)
 			{
 				txt.Text = this.SelectedSubitem.Text;
 				this.Focus();

@@ -27,7 +27,7 @@ namespace Torvovio.Forms
         private bool m_bOnlyNummeric = false;
         private Color m_ColBackGround = Color.White;
 
-        private Color m_ColMandatoryBackGround = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+        private Color m_ColMandatoryBackGround = Color.FromArgb(255, 192, 192);
 
         /// <summary>
         /// Standart TorvovioTextBox aufrufen
@@ -108,7 +108,7 @@ namespace Torvovio.Forms
         {
             if (OnlyNummeric)
             {
-                if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == 8)
+                if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == (char)Keys.Back)
                 {
                     base.OnKeyPress(e);
                 }
