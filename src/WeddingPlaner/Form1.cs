@@ -168,9 +168,9 @@ namespace ZennoLin
 
 		private LinkLabel UserPermissionsLinkPic;
 
-		private LinkLabel TimetbaleEditLink;
+		private LinkLabel TimeTableEditLink;
 
-		private LinkLabel TimetbaleEditLinkPic;
+		private LinkLabel TimeTableEditLinkPic;
 
 		private ImageList imageList1;
 
@@ -972,8 +972,8 @@ namespace ZennoLin
 				this.ElseBtn_Click(this, null);
 				this.btnNotes.Image = Resources.Expand_large;
 				this.backNotesBox.Visible = true;
-				this.TimetbaleEditLink.Visible = true;
-				this.TimetbaleEditLinkPic.Visible = true;
+				this.TimeTableEditLink.Visible = true;
+				this.TimeTableEditLinkPic.Visible = true;
 				this.DatesLocationsEditLinkPic.Visible = false;
 				this.DatesLocationsEditLink.Visible = false;
 				this.lnkCostsCalc.Visible = false;
@@ -984,8 +984,8 @@ namespace ZennoLin
 			{
 				this.btnNotes.Image = Resources.Collapse_large;
 				this.backNotesBox.Visible = false;
-				this.TimetbaleEditLink.Visible = false;
-				this.TimetbaleEditLinkPic.Visible = false;
+				this.TimeTableEditLink.Visible = false;
+				this.TimeTableEditLinkPic.Visible = false;
 				this.DatesLocationsEditLinkPic.Visible = false;
 				this.DatesLocationsEditLink.Visible = false;
 				this.lnkCostsCalc.Visible = false;
@@ -1066,7 +1066,7 @@ namespace ZennoLin
 			masterDataAdmin.ShowDialog();
 		}
 
-		private void TimetbaleEditLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		private void TimeTableEditLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			TimeTableView timeTableView = new TimeTableView();
 			timeTableView.ShowDialog();
@@ -1121,8 +1121,8 @@ namespace ZennoLin
 				this.BedLocationEditLinkPic.Enabled = true;
 				this.DatesLocationsEditLink.Enabled = true;
 				this.DatesLocationsEditLinkPic.Enabled = true;
-				this.TimetbaleEditLink.Enabled = true;
-				this.TimetbaleEditLinkPic.Enabled = true;
+				this.TimeTableEditLink.Enabled = true;
+				this.TimeTableEditLinkPic.Enabled = true;
 				this.UserPermissionsLink.Enabled = true;
 				this.UserPermissionsLinkPic.Enabled = true;
 				this.lnkNotesEdit.Enabled = true;
@@ -1153,7 +1153,7 @@ namespace ZennoLin
 			}
 			if (Globals.User.Perms.TimeTableEditor_View == Globals.Rights.none)
 			{
-				this.TimetbaleEditLink.Enabled = (this.TimetbaleEditLinkPic.Enabled = false);
+				this.TimeTableEditLink.Enabled = (this.TimeTableEditLinkPic.Enabled = false);
 			}
 		}
 
@@ -1380,8 +1380,8 @@ namespace ZennoLin
 			this.OptionsEditLinkPic = new LinkLabel();
 			this.UserPermissionsLink = new LinkLabel();
 			this.UserPermissionsLinkPic = new LinkLabel();
-			this.TimetbaleEditLink = new LinkLabel();
-			this.TimetbaleEditLinkPic = new LinkLabel();
+			this.TimeTableEditLink = new LinkLabel();
+			this.TimeTableEditLinkPic = new LinkLabel();
 			this.WePlAdminLink = new LinkLabel();
 			this.WePlAdminLinkPic = new LinkLabel();
 			this.DatesLocationsEditLink = new LinkLabel();
@@ -2126,37 +2126,37 @@ namespace ZennoLin
 			this.UserPermissionsLinkPic.TextAlign = ContentAlignment.MiddleLeft;
 			this.UserPermissionsLinkPic.VisitedLinkColor = Color.CornflowerBlue;
 			this.UserPermissionsLinkPic.LinkClicked += new LinkLabelLinkClickedEventHandler(this.UserPermissions_LinkClicked);
-			this.TimetbaleEditLink.BackColor = Color.WhiteSmoke;
-			this.TimetbaleEditLink.ImageAlign = ContentAlignment.MiddleLeft;
-			this.TimetbaleEditLink.LinkBehavior = LinkBehavior.HoverUnderline;
-			this.TimetbaleEditLink.LinkColor = Color.RoyalBlue;
-			this.TimetbaleEditLink.Location = new Point(559, 122);
-			this.TimetbaleEditLink.Name = "TimetbaleEditLink";
-			this.TimetbaleEditLink.RightToLeft = RightToLeft.No;
-			this.TimetbaleEditLink.Size = new Size(136, 22);
-			this.TimetbaleEditLink.TabIndex = 11;
-			this.TimetbaleEditLink.TabStop = true;
-			this.TimetbaleEditLink.Text = "Ablaufplanung";
-			this.TimetbaleEditLink.TextAlign = ContentAlignment.MiddleLeft;
-			this.TimetbaleEditLink.Visible = false;
-			this.TimetbaleEditLink.VisitedLinkColor = Color.RoyalBlue;
-			this.TimetbaleEditLink.LinkClicked += new LinkLabelLinkClickedEventHandler(this.TimetbaleEditLink_LinkClicked);
-			this.TimetbaleEditLinkPic.BackColor = Color.WhiteSmoke;
-			this.TimetbaleEditLinkPic.Cursor = Cursors.Hand;
-			this.TimetbaleEditLinkPic.ImageAlign = ContentAlignment.MiddleLeft;
-			this.TimetbaleEditLinkPic.ImageIndex = 3;
-			this.TimetbaleEditLinkPic.ImageList = this.imageList2;
-			this.TimetbaleEditLinkPic.LinkBehavior = LinkBehavior.HoverUnderline;
-			this.TimetbaleEditLinkPic.LinkColor = Color.CornflowerBlue;
-			this.TimetbaleEditLinkPic.Location = new Point(528, 121);
-			this.TimetbaleEditLinkPic.Name = "TimetbaleEditLinkPic";
-			this.TimetbaleEditLinkPic.RightToLeft = RightToLeft.No;
-			this.TimetbaleEditLinkPic.Size = new Size(41, 24);
-			this.TimetbaleEditLinkPic.TabIndex = 10;
-			this.TimetbaleEditLinkPic.TextAlign = ContentAlignment.MiddleLeft;
-			this.TimetbaleEditLinkPic.Visible = false;
-			this.TimetbaleEditLinkPic.VisitedLinkColor = Color.CornflowerBlue;
-			this.TimetbaleEditLinkPic.LinkClicked += new LinkLabelLinkClickedEventHandler(this.TimetbaleEditLink_LinkClicked);
+			this.TimeTableEditLink.BackColor = Color.WhiteSmoke;
+			this.TimeTableEditLink.ImageAlign = ContentAlignment.MiddleLeft;
+			this.TimeTableEditLink.LinkBehavior = LinkBehavior.HoverUnderline;
+			this.TimeTableEditLink.LinkColor = Color.RoyalBlue;
+			this.TimeTableEditLink.Location = new Point(559, 122);
+			this.TimeTableEditLink.Name = "TimeTableEditLink";
+			this.TimeTableEditLink.RightToLeft = RightToLeft.No;
+			this.TimeTableEditLink.Size = new Size(136, 22);
+			this.TimeTableEditLink.TabIndex = 11;
+			this.TimeTableEditLink.TabStop = true;
+			this.TimeTableEditLink.Text = "Ablaufplanung";
+			this.TimeTableEditLink.TextAlign = ContentAlignment.MiddleLeft;
+			this.TimeTableEditLink.Visible = false;
+			this.TimeTableEditLink.VisitedLinkColor = Color.RoyalBlue;
+			this.TimeTableEditLink.LinkClicked += new LinkLabelLinkClickedEventHandler(this.TimeTableEditLink_LinkClicked);
+			this.TimeTableEditLinkPic.BackColor = Color.WhiteSmoke;
+			this.TimeTableEditLinkPic.Cursor = Cursors.Hand;
+			this.TimeTableEditLinkPic.ImageAlign = ContentAlignment.MiddleLeft;
+			this.TimeTableEditLinkPic.ImageIndex = 3;
+			this.TimeTableEditLinkPic.ImageList = this.imageList2;
+			this.TimeTableEditLinkPic.LinkBehavior = LinkBehavior.HoverUnderline;
+			this.TimeTableEditLinkPic.LinkColor = Color.CornflowerBlue;
+			this.TimeTableEditLinkPic.Location = new Point(528, 121);
+			this.TimeTableEditLinkPic.Name = "TimeTableEditLinkPic";
+			this.TimeTableEditLinkPic.RightToLeft = RightToLeft.No;
+			this.TimeTableEditLinkPic.Size = new Size(41, 24);
+			this.TimeTableEditLinkPic.TabIndex = 10;
+			this.TimeTableEditLinkPic.TextAlign = ContentAlignment.MiddleLeft;
+			this.TimeTableEditLinkPic.Visible = false;
+			this.TimeTableEditLinkPic.VisitedLinkColor = Color.CornflowerBlue;
+			this.TimeTableEditLinkPic.LinkClicked += new LinkLabelLinkClickedEventHandler(this.TimeTableEditLink_LinkClicked);
 			this.WePlAdminLink.BackColor = Color.WhiteSmoke;
 			this.WePlAdminLink.Enabled = false;
 			this.WePlAdminLink.ImageAlign = ContentAlignment.MiddleLeft;
@@ -2311,8 +2311,8 @@ namespace ZennoLin
 			base.Controls.Add(this.DatesLocationsEditLink);
 			base.Controls.Add(this.lnkCostsCalc);
 			base.Controls.Add(this.lnkCostsCalcPic);
-			base.Controls.Add(this.TimetbaleEditLink);
-			base.Controls.Add(this.TimetbaleEditLinkPic);
+			base.Controls.Add(this.TimeTableEditLink);
+			base.Controls.Add(this.TimeTableEditLinkPic);
 			base.Controls.Add(this.DatesLocationsEditLinkPic);
 			base.Controls.Add(this.lnkNotesEdit);
 			base.Controls.Add(this.lnkNotesEditPic);

@@ -270,7 +270,7 @@ namespace ZennoLin
 		this.chkHasBeds.TabIndex = 0;
 		this.chkHasBeds.Text = "Bietet Unterkunft";
 		this.chkHasBeds.UseVisualStyleBackColor = true;
-		this.chkHasBeds.CheckedChanged += new System.EventHandler(this.checkBox2_CheckedChanged);
+		this.chkHasBeds.CheckedChanged += new System.EventHandler(this.chkHasBeds_CheckedChanged);
 		this.NumOfBedsExist.Enabled = false;
 		this.NumOfBedsExist.Location = new System.Drawing.Point(89, 83);
 		this.NumOfBedsExist.Minimum = new decimal(new int[] {
@@ -372,7 +372,7 @@ namespace ZennoLin
 		this.cmbBed.Size = new System.Drawing.Size(143, 21);
 		this.cmbBed.TabIndex = 7;
 		this.cmbBed.Text = "bitte wählen";
-		this.cmbBed.SelectedIndexChanged += new System.EventHandler(this.comboBox2_SelectedIndexChanged);
+		this.cmbBed.SelectedIndexChanged += new System.EventHandler(this.cmbBed_SelectedIndexChanged);
 		this.NumOfPersons.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
 		this.NumOfPersons.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 		this.NumOfPersons.Location = new System.Drawing.Point(89, 54);

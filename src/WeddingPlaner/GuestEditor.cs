@@ -301,7 +301,7 @@ namespace ZennoLin
 				MessageBox.Show(exc.Message,"Fehler",MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}
 		}
-		void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
+		void cmbBed_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			GenerateInputFields();
 			if(cmbBed.SelectedIndex >= 2) {
@@ -329,7 +329,7 @@ namespace ZennoLin
 		{
 			GenerateInputFields();
 		}
-		void checkBox2_CheckedChanged(object sender, EventArgs e)
+		void chkHasBeds_CheckedChanged(object sender, EventArgs e)
 		{
 			NumOfBedsExist.Enabled = chkHasBeds.Checked;
 			cmbBedExistCategory.Enabled = chkHasBeds.Checked;

@@ -96,7 +96,7 @@ namespace ZennoLin
             {
                 this.Id        = Convert.ToInt32(row["id"]);
                 this.IdWedding = Convert.ToInt32(row["id_wedding"]);
-                this.IdGuetGroup    = Convert.ToInt32(row["id_guests"]);
+                this.IdGuestGroup    = Convert.ToInt32(row["id_guests"]);
 
                 this.FamName   = row["lastname"].ToString();
                 this.Name      = row["firstname"].ToString();
@@ -108,7 +108,7 @@ namespace ZennoLin
 
             private int m_Id           = 0;
             private int m_IdWedding    = 0;
-            private int m_IdGuetGroup  = 0;
+            private int m_IdGuestGroup  = 0;
 
             private int m_NumOfNights  = 0;
             private int m_Age          = 0;
@@ -119,7 +119,7 @@ namespace ZennoLin
 
             public int Id { get { return this.m_Id; } set { m_Id = value; } }
             public int IdWedding { get { return this.m_IdWedding; } set { m_IdWedding = value; } }
-            public int IdGuetGroup { get { return this.m_IdGuetGroup; } set { m_IdGuetGroup = value; } }
+            public int IdGuestGroup { get { return this.m_IdGuestGroup; } set { m_IdGuestGroup = value; } }
             public int NumOfNights { get { return this.m_NumOfNights; } set { this.m_NumOfNights = value; } }
             public int Age { get { return this.m_Age; } set { this.m_Age = value; } }
             

@@ -72,11 +72,11 @@ namespace ZennoLin
             foreach (DataRow Dr in Dt.Rows)
             {
                 GuestGroup.Guest Person = new GuestGroup.Guest(Dr);
-                if (!Persons.ContainsKey(Person.IdGuetGroup))
+                if (!Persons.ContainsKey(Person.IdGuestGroup))
                 {
-                    Persons.Add(Person.IdGuetGroup, new List<GuestGroup.Guest>());
+                    Persons.Add(Person.IdGuestGroup, new List<GuestGroup.Guest>());
                 }
-                Persons[Person.IdGuetGroup].Add(Person);
+                Persons[Person.IdGuestGroup].Add(Person);
             }
 
             // number, numofnights und hasbeds kommen aus den bettentabellen

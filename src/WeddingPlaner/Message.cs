@@ -41,7 +41,7 @@ namespace ZennoLin
             this.Title = row["title"].ToString();
             this.UserId = Convert.ToInt32(row["id_user"]);
             this.CreateDate = Convert.ToDateTime(row["Createdate"]);
-            this.WedddingId = Convert.ToInt32(row["id_wedding"]);
+            this.WeddingId = Convert.ToInt32(row["id_wedding"]);
             this.Changed = false;
         }
         public int Id
@@ -49,7 +49,7 @@ namespace ZennoLin
             set { this.m_id  = value; }
             get { return this.m_id; }
         }
-        public int WedddingId
+        public int WeddingId
         {
             set { this.m_id_wedding  = value; }
             get { return this.m_id_wedding; }

@@ -114,7 +114,7 @@ namespace ZennoLin
             this.txtMessage.Size = new System.Drawing.Size(340, 262);
             this.txtMessage.TabIndex = 1;
             this.txtMessage.Text = "";
-            this.txtMessage.TextChanged += new System.EventHandler(this.richTextBox1_TextChanged);
+            this.txtMessage.TextChanged += new System.EventHandler(this.txtMessage_TextChanged);
             // 
             // txtTitle
             // 
@@ -198,7 +198,7 @@ namespace ZennoLin
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Messagecenter";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MessageCenter_FormClosing);
-            this.Load += new System.EventHandler(this.ILoveYou_Load);
+            this.Load += new System.EventHandler(this.MessageCenter_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -199,7 +199,7 @@ namespace ZennoLin
                 DataRow curRow;
 
                 treeView1.SelectedNode = treeView1.Nodes[0];
-                int Countx = 0;
+                int count = 0;
 
                 foreach (TreeNode node in treeView1.Nodes)
                 {
@@ -220,10 +220,10 @@ namespace ZennoLin
                                                             + "VALUES ("
                                                             + Globals.User.WeddingId
                                                             + ",'"
-                                                            + EscapeSql(Messages[Countx].Text)
-                                                            + "', '" + Messages[Countx].CreateDate.ToString("yyyy-MM-dd  HH:mm:ss")
+                                                            + EscapeSql(Messages[count].Text)
+                                                            + "', '" + Messages[count].CreateDate.ToString("yyyy-MM-dd  HH:mm:ss")
                                                             + "', " + Globals.User.Id
-                                                            + ", '" + EscapeSql(Messages[Countx].Title)
+                                                            + ", '" + EscapeSql(Messages[count].Title)
                                                             + "', 'Message')");
                             }
                             else
@@ -240,25 +240,25 @@ namespace ZennoLin
                                                                    + "VALUES ("
                                                                    + Globals.User.WeddingId 
                                                                    + ",'" 
-                                                                   + EscapeSql(Messages[Countx].Text) 
-                                                                   + "', '" + Messages[Countx].CreateDate.ToString("yyyy-MM-dd  HH:mm:ss") 
-                                                                   + "', " + Messages[Countx].UserId 
+                                                                   + EscapeSql(Messages[count].Text) 
+                                                                   + "', '" + Messages[count].CreateDate.ToString("yyyy-MM-dd  HH:mm:ss") 
+                                                                   + "', " + Messages[count].UserId 
                                                                    + ", '" + EscapeSql(node2.Text) 
                                                                    + "', 'note')");
-                                    Messages[Countx] = new Message(Globals.MySqlCon.ReturnCmd("SELECT * FROM wepl_messages WHERE id = LAST_INSERT_ID()").Rows[0]);
+                                    Messages[count] = new Message(Globals.MySqlCon.ReturnCmd("SELECT * FROM wepl_messages WHERE id = LAST_INSERT_ID()").Rows[0]);
                                 }//Edit Note
                                 else if (node2.Tag.ToString() == "*")
                                 {
-                                    allRows = Globals.MySqlCon.ReturnCmd("SELECT createdate from wepl_messages WHERE id = " + Messages[Countx].Id);
+                                    allRows = Globals.MySqlCon.ReturnCmd("SELECT createdate from wepl_messages WHERE id = " + Messages[count].Id);
                                     if (allRows != null && allRows.Rows.Count > 0)
                                     {
                                         curRow = allRows.Rows[0];
                                         bool doSave = true;
 
                                         //// Checking for Conflicts
-                                        if (Convert.ToDateTime(curRow["createdate"]) != Messages[Countx].CreateDate)
+                                        if (Convert.ToDateTime(curRow["createdate"]) != Messages[count].CreateDate)
                                         {
-                                            if (MessageBox.Show(String.Format("Die Nachricht mit dem Titel: \"{0}\" wurde bereits von einer anderen Person geändert. Soll die Notiz überschrieben werden?", Messages[Countx].Title), "Abfrage", MessageBoxButtons.YesNo , MessageBoxIcon.Question) != DialogResult.Yes)
+                                            if (MessageBox.Show(String.Format("Die Nachricht mit dem Titel: \"{0}\" wurde bereits von einer anderen Person geändert. Soll die Notiz überschrieben werden?", Messages[count].Title), "Abfrage", MessageBoxButtons.YesNo , MessageBoxIcon.Question) != DialogResult.Yes)
                                             {
                                                 doSave = false;
                                             }
@@ -266,20 +266,20 @@ namespace ZennoLin
 
                                         if (doSave)
                                         {
-                                            Messages[Countx].CreateDate = Convert.ToDateTime(Globals.DateTimeMySql());
+                                            Messages[count].CreateDate = Convert.ToDateTime(Globals.DateTimeMySql());
                                             Globals.MySqlCon.DoNoReturnCmd("UPDATE wepl_messages " +
                                                                     "SET id_wedding = "
-                                                                    + Messages[Countx].WedddingId 
+                                                                    + Messages[count].WeddingId 
                                                                     + ", message = '"
-                                                                    + EscapeSql(Messages[Countx].Text) 
+                                                                    + EscapeSql(Messages[count].Text) 
                                                                     + "', createdate = '"
-                                                                    + Messages[Countx].CreateDate.ToString("yyyy-MM-dd  HH:mm:ss") 
+                                                                    + Messages[count].CreateDate.ToString("yyyy-MM-dd  HH:mm:ss") 
                                                                     + "', title = '"
-                                                                    + EscapeSql(Messages[Countx].Title) 
+                                                                    + EscapeSql(Messages[count].Title) 
                                                                     + "', id_user = "
-                                                                    + Messages[Countx].UserId 
+                                                                    + Messages[count].UserId 
                                                                     + " WHERE id = " 
-                                                                    + Messages[Countx].Id);
+                                                                    + Messages[count].Id);
                                         }
                                     }
                                 }
@@ -289,7 +289,7 @@ namespace ZennoLin
                         }
                             #endregion
 
-                        Countx++;
+                        count++;
                     }
                 }
             }
@@ -299,7 +299,7 @@ namespace ZennoLin
             }
         }
 
-        private void ILoveYou_Load(object sender, EventArgs e)
+        private void MessageCenter_Load(object sender, EventArgs e)
         {
             if (Mode == "Notes")
             {
@@ -514,7 +514,7 @@ namespace ZennoLin
             }
         }
 
-        private void richTextBox1_TextChanged(object sender, EventArgs e)
+        private void txtMessage_TextChanged(object sender, EventArgs e)
         {
             TextHasChanged = true;
             btnSave.Enabled = true;

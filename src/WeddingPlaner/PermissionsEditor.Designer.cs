@@ -94,7 +94,7 @@ namespace ZennoLin
             this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader4 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader5 = new System.Windows.Forms.ColumnHeader();
-            this.cmbGroup = new Torvovio.Forms.TorvovioDropDown();
+            this.cmbUser = new Torvovio.Forms.TorvovioDropDown();
             this.imageList2 = new System.Windows.Forms.ImageList(this.components);
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.resetbtn = new System.Windows.Forms.Button();
@@ -108,7 +108,7 @@ namespace ZennoLin
             this.groupBox3.Controls.Add(this.chkSuperadmin);
             this.groupBox3.Controls.Add(this.chkUserEnabled);
             this.groupBox3.Controls.Add(this.lstPermissionsEditor);
-            this.groupBox3.Controls.Add(this.cmbGroup);
+            this.groupBox3.Controls.Add(this.cmbUser);
             this.groupBox3.ForeColor = System.Drawing.Color.AliceBlue;
             this.groupBox3.Location = new System.Drawing.Point(12, 12);
             this.groupBox3.Name = "groupBox3";
@@ -194,19 +194,19 @@ namespace ZennoLin
             this.columnHeader5.Text = "Löschen";
             this.columnHeader5.Width = 66;
             // 
-            // cmbGroup
+            // cmbUser
             // 
-            this.cmbGroup.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
-            this.cmbGroup.BackColorMandatoryField = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
-            this.cmbGroup.BackColorNotMandatoryField = System.Drawing.Color.White;
-            this.cmbGroup.ForeColor = System.Drawing.Color.Gray;
-            this.cmbGroup.FormattingEnabled = true;
-            this.cmbGroup.Location = new System.Drawing.Point(6, 19);
-            this.cmbGroup.Name = "cmbGroup";
-            this.cmbGroup.Size = new System.Drawing.Size(122, 21);
-            this.cmbGroup.TabIndex = 0;
-            this.cmbGroup.Text = "Pflichtauswahl";
-            this.cmbGroup.SelectedIndexChanged += new System.EventHandler(this.cmbGroup_SelectedIndexChanged);
+            this.cmbUser.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.cmbUser.BackColorMandatoryField = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.cmbUser.BackColorNotMandatoryField = System.Drawing.Color.White;
+            this.cmbUser.ForeColor = System.Drawing.Color.Gray;
+            this.cmbUser.FormattingEnabled = true;
+            this.cmbUser.Location = new System.Drawing.Point(6, 19);
+            this.cmbUser.Name = "cmbUser";
+            this.cmbUser.Size = new System.Drawing.Size(122, 21);
+            this.cmbUser.TabIndex = 0;
+            this.cmbUser.Text = "Pflichtauswahl";
+            this.cmbUser.SelectedIndexChanged += new System.EventHandler(this.cmbUser_SelectedIndexChanged);
             // 
             // imageList2
             // 
@@ -295,7 +295,7 @@ namespace ZennoLin
         private System.Windows.Forms.Button resetbtn;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.ImageList imageList1;
-        public Torvovio.Forms.TorvovioDropDown cmbGroup;
+        public Torvovio.Forms.TorvovioDropDown cmbUser;
         private System.Windows.Forms.ImageList imageList2;
         private Torvovio.Forms.TorvovioListView lstPermissionsEditor;
         private System.Windows.Forms.ColumnHeader columnHeader1;

@@ -13,7 +13,7 @@ namespace ZennoLin
         
         Globals.Mode Mode;
         User User = new User();
-        Int32 OldUserId = -1;
+        Int32 OldUserIndex = -1;
 
         
 
@@ -26,8 +26,8 @@ namespace ZennoLin
             {
                 Permissions_Load(this, null);
 
-                cmbGroup.Enabled = false;
-                cmbGroup.Items.Clear();
+                cmbUser.Enabled = false;
+                cmbUser.Items.Clear();
             }
             else
             {
@@ -44,7 +44,7 @@ namespace ZennoLin
                 {
                     foreach (DataRow DR in DT.Rows)
                     {
-                        cmbGroup.Items.Add(DR["name"]);
+                        cmbUser.Items.Add(DR["name"]);
                         AllUsers.Add(new User(DR));
                     }
                 }
@@ -405,29 +405,29 @@ namespace ZennoLin
             }
         }
 
-        private void cmbGroup_SelectedIndexChanged(Object sender, EventArgs e)
+        private void cmbUser_SelectedIndexChanged(Object sender, EventArgs e)
         {
-            if (OldUserId >= 0)
+            if (OldUserIndex >= 0)
             {
                 User User = new User();
                 User.Perms = GetUserPermissions();
 
-                if (AllUsers[OldUserId].Perms.GetPermissions() != User.Perms.GetPermissions())
+                if (AllUsers[OldUserIndex].Perms.GetPermissions() != User.Perms.GetPermissions())
                 {
-                    AllUsers[OldUserId].Perms.SetPermissions(User.Perms.GetPermissions());
-                    AllUsers[OldUserId].SomethingChanged = true;
+                    AllUsers[OldUserIndex].Perms.SetPermissions(User.Perms.GetPermissions());
+                    AllUsers[OldUserIndex].SomethingChanged = true;
                 }
             }
 
-            if (cmbGroup.SelectedIndex != -1)
+            if (cmbUser.SelectedIndex != -1)
             {
-                SetUserPermissions(AllUsers[cmbGroup.SelectedIndex]);
+                SetUserPermissions(AllUsers[cmbUser.SelectedIndex]);
                 lstPermissionsEditor.Enabled = true;
             }
             else
                 lstPermissionsEditor.Enabled = false;
 
-            OldUserId = cmbGroup.SelectedIndex;
+            OldUserIndex = cmbUser.SelectedIndex;
         }
 
         private void chkSuperadmin_CheckedChanged(Object sender, EventArgs e)
@@ -442,15 +442,15 @@ namespace ZennoLin
         {
             try
             {
-                if (OldUserId >= 0)
+                if (OldUserIndex >= 0)
                 {
                     User User = new User();
                     User.Perms = GetUserPermissions();
 
-                    if (AllUsers[OldUserId].Perms.GetPermissions() != User.Perms.GetPermissions())
+                    if (AllUsers[OldUserIndex].Perms.GetPermissions() != User.Perms.GetPermissions())
                     {
-                        AllUsers[OldUserId].Perms.SetPermissions(User.Perms.GetPermissions());
-                        AllUsers[OldUserId].SomethingChanged = true;
+                        AllUsers[OldUserIndex].Perms.SetPermissions(User.Perms.GetPermissions());
+                        AllUsers[OldUserIndex].SomethingChanged = true;
                     }
 
                     foreach (User CurUser in AllUsers)

@@ -31,7 +31,7 @@ namespace ZennoLin
 		private User NewUser = new User();
 		private enum Pages{ UserDetails, UserPermissions, WeddingDetails, WeddingOptions, ProductKey, DoWork, Finish, Overview, UserForgotPw, SelectUser } 
 		public Wedding NewWedding = new Wedding();
-		private Wizzard_WeddingDetails WeDe;
+		private Wizzard_WeddingDetails WeddingDetails;
         private Wizzard_UserDetails NewUserDetails;
         private PermissionsEditor NewUserPermissions;
 		private Wizzard_Productkey ProductKey;
@@ -523,17 +523,17 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
 		}
 		private bool CheckWeddingDates()
 		{
-			if (WeDe.Dtm_ChurchDate.Value.Date == System.DateTime.Today)
+			if (WeddingDetails.Dtm_ChurchDate.Value.Date == System.DateTime.Today)
 			{
 				MessageBox.Show("Bitte ändere das Datum für die kirchliche Trauung. Das Datum von heute ist ungültig.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return false;
 			}
-			if (WeDe.Dtm_PartyDate.Value.Date == System.DateTime.Today)
+			if (WeddingDetails.Dtm_PartyDate.Value.Date == System.DateTime.Today)
 			{
 				MessageBox.Show("Bitte ändere das Datum für die Hochzeitsfeier. Das Datum von heute ist ungültig.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return false;
 			}
-			if (WeDe.Dtm_StandesamtDate.Value.Date == System.DateTime.Today)
+			if (WeddingDetails.Dtm_StandesamtDate.Value.Date == System.DateTime.Today)
 			{
 				MessageBox.Show("Bitte ändere das Datum für das Standesamt. Das Datum von heute ist ungültig.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return false;
@@ -573,7 +573,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
                             if (bReturn)
                             {
                                 bool bDemo = NewWedding.Demo;
-                                NewWedding = WeDe.GetWedding();
+                                NewWedding = WeddingDetails.GetWedding();
                                 NewWedding.Demo = bDemo;
                             }
                         }
@@ -830,14 +830,14 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
         }
 		private void AddWeddingDetails()
 		{
-			if (WeDe == null)
+			if (WeddingDetails == null)
 			{
-				WeDe = new Wizzard_WeddingDetails(Mode);
+				WeddingDetails = new Wizzard_WeddingDetails(Mode);
 			}
 			else
-				throw (new Exception("WeDe already exist"));
-			CtrlList.Add(WeDe.GetNextControl((Control)null, true));
-			WizzardTitles.Add(WeDe.Text);
+				throw (new Exception("WeddingDetails already exist"));
+			CtrlList.Add(WeddingDetails.GetNextControl((Control)null, true));
+			WizzardTitles.Add(WeddingDetails.Text);
 			WizzardDescriptions.Add("Bitte gib alle Daten zur neuen Hochzeit ein. Die Felder \"offen\" können verwendet werden, wenn Daten noch nicht klar sind.");
 			ListImages.Images.Add(imageList2.Images[0]);
             PageOrder.Add(Pages.WeddingDetails);

@@ -151,7 +151,7 @@ namespace WePl.Tests
             int MateId = Db.NewUser(Mate, Password, WeddingId, Permissions.GetPermissionsViewOnly(), "Trauzeugen");
             Db.NewUser(Db.Name("fremd"), Password, NewWedding(), Permissions.GetPermissionsViewOnly());
             PermissionsEditor Pe = Open<PermissionsEditor>(Open<MasterDataAdmin>(Start(), "UserPermissionsLink"), "btnPermissions");
-            TorvovioDropDown Cmb = Ui.Get<TorvovioDropDown>(Pe, "cmbGroup");
+            TorvovioDropDown Cmb = Ui.Get<TorvovioDropDown>(Pe, "cmbUser");
             Assert.Equal(new[] { Mate }, Ui.Call(() => Cmb.Items.Cast<object>().Select(o => o.ToString()).ToArray()));
 
             Choose(Cmb, Mate);
@@ -171,7 +171,7 @@ namespace WePl.Tests
             string Other = Db.Name("super");
             int OtherId = Db.NewUser(Other, Password, WeddingId, Db.SuperAdmin);
             PermissionsEditor Pe = Open<PermissionsEditor>(Open<MasterDataAdmin>(Start(NewSuperAdmin()), "UserPermissionsLink"), "btnPermissions");
-            Choose(Ui.Get<TorvovioDropDown>(Pe, "cmbGroup"), Other);
+            Choose(Ui.Get<TorvovioDropDown>(Pe, "cmbUser"), Other);
             CheckBox Super = Ui.Get<CheckBox>(Pe, "chkSuperadmin");
             Ui.Call(() => Super.Checked = false);
             Ui.Click(Pe, "btnSave");
@@ -185,7 +185,7 @@ namespace WePl.Tests
         public void Permissions_SuperAdminSeesEveryUser()
         {
             PermissionsEditor Pe = Open<PermissionsEditor>(Open<MasterDataAdmin>(Start(NewSuperAdmin()), "UserPermissionsLink"), "btnPermissions");
-            TorvovioDropDown Cmb = Ui.Get<TorvovioDropDown>(Pe, "cmbGroup");
+            TorvovioDropDown Cmb = Ui.Get<TorvovioDropDown>(Pe, "cmbUser");
             Assert.Equal(Db.Scalar("SELECT COUNT(*) FROM global_user"), Ui.Call(() => Cmb.Items.Count).ToString());
         }
 

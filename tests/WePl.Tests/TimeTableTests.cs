@@ -53,7 +53,7 @@ namespace WePl.Tests
 
             Form1 Main = Start(Fest);
             Ui.Click(Main, "btnNotes");   // "Offene Punkte" aufklappen, dort steht "Ablaufplanung"
-            Ui.ClickLink(Main, "TimetbaleEditLink");
+            Ui.ClickLink(Main, "TimeTableEditLink");
             TimeTableView View = Ui.WaitForm<TimeTableView>();
             Assert.Equal(new[] { "Trauung", "Spiel" }, Names(View));
 

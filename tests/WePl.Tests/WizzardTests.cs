@@ -78,7 +78,7 @@ namespace WePl.Tests
         {
             Assert.Equal(Globals.MSG_KEY_DEMOKEY, Key(W, DemoKey));
             Next(W, "Hochzeitsdaten bearbeiten");
-            Wizzard_WeddingDetails Details = Ui.Get<Wizzard_WeddingDetails>(W, "WeDe");
+            Wizzard_WeddingDetails Details = Ui.Get<Wizzard_WeddingDetails>(W, "WeddingDetails");
             foreach (string Field in new[] { "Txt_Sign", "Txt_Standesamt", "Txt_Church", "Txt_Party" }) Set(Details, Field, "wiz " + Field);
             Set(Details, "Txt_Name", Name);
             Assert.Contains("Das Datum von heute ist ungültig", NextRefused(W));
