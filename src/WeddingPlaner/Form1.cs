@@ -236,17 +236,15 @@ namespace ZennoLin
 			try
 			{
 				this.SuspendLayout();
-				DateTime now = DateTime.Now;
-				DateTime value = this.dateTimePicker1.Value;
-				TimeSpan value2 = value.Subtract(now);
-				this.textBox10.Text = ((long)value2.TotalDays).ToString();
-				this.textBox9.Text = value2.Hours.ToString();
-				this.textBox8.Text = value2.Minutes.ToString();
-				this.textBox7.Text = value2.Seconds.ToString();
-				this.textBox13.Text = ((long)value2.TotalHours).ToString();
-				this.textBox12.Text = value2.Minutes.ToString();
-				this.textBox11.Text = value2.Seconds.ToString();
-				this.textBox16.Text = ((long)value2.TotalSeconds).ToString();
+				TimeSpan tsRemaining = this.dateTimePicker1.Value.Subtract(DateTime.Now);
+				this.textBox10.Text = ((long)tsRemaining.TotalDays).ToString();
+				this.textBox9.Text = tsRemaining.Hours.ToString();
+				this.textBox8.Text = tsRemaining.Minutes.ToString();
+				this.textBox7.Text = tsRemaining.Seconds.ToString();
+				this.textBox13.Text = ((long)tsRemaining.TotalHours).ToString();
+				this.textBox12.Text = tsRemaining.Minutes.ToString();
+				this.textBox11.Text = tsRemaining.Seconds.ToString();
+				this.textBox16.Text = ((long)tsRemaining.TotalSeconds).ToString();
 				this.ResumeLayout();
 			}
 			catch (Exception ex)
@@ -278,43 +276,43 @@ namespace ZennoLin
 			this.iComplete = 0;
 			try
 			{
-				bool flag = false;
-				int num = 0;
-				while (this.LstToDo.Items.Count > num)
+				bool bAlternate = false;
+				int i = 0;
+				while (this.LstToDo.Items.Count > i)
 				{
-					if (DateTime.Now > Convert.ToDateTime(this.LstToDo.Items[num].SubItems[1].Text.Insert(this.LstToDo.Items[num].SubItems[1].Text.Length - 2, "20")) && this.LstToDo.Items[num].SubItems[4].Text != "ja")
+					if (DateTime.Now > Convert.ToDateTime(this.LstToDo.Items[i].SubItems[1].Text.Insert(this.LstToDo.Items[i].SubItems[1].Text.Length - 2, "20")) && this.LstToDo.Items[i].SubItems[4].Text != "ja")
 					{
-						this.LstToDo.Items[num].ForeColor = Color.Red;
+						this.LstToDo.Items[i].ForeColor = Color.Red;
 						this.iOverdue++;
 					}
-					else if (DateTime.Now.AddMonths(1) > Convert.ToDateTime(this.LstToDo.Items[num].SubItems[1].Text.Insert(this.LstToDo.Items[num].SubItems[1].Text.Length - 2, "20")) && this.LstToDo.Items[num].SubItems[4].Text != "ja")
+					else if (DateTime.Now.AddMonths(1) > Convert.ToDateTime(this.LstToDo.Items[i].SubItems[1].Text.Insert(this.LstToDo.Items[i].SubItems[1].Text.Length - 2, "20")) && this.LstToDo.Items[i].SubItems[4].Text != "ja")
 					{
-						this.LstToDo.Items[num].ForeColor = Color.DarkOrange;
+						this.LstToDo.Items[i].ForeColor = Color.DarkOrange;
 						this.iDue++;
 					}
-					else if (this.LstToDo.Items[num].SubItems[4].Text != "ja")
+					else if (this.LstToDo.Items[i].SubItems[4].Text != "ja")
 					{
-						this.LstToDo.Items[num].ForeColor = Color.MediumSeaGreen;
+						this.LstToDo.Items[i].ForeColor = Color.MediumSeaGreen;
 						this.iOpen++;
 					}
-					else if (this.LstToDo.Items[num].SubItems[4].Text == "ja")
+					else if (this.LstToDo.Items[i].SubItems[4].Text == "ja")
 					{
-						this.LstToDo.Items[num].ForeColor = Color.Black;
+						this.LstToDo.Items[i].ForeColor = Color.Black;
 						this.iComplete++;
 					}
-					if (flag)
+					if (bAlternate)
 					{
-						flag = false;
-						this.LstToDo.Items[num].BackColor = Color.Cornsilk;
+						bAlternate = false;
+						this.LstToDo.Items[i].BackColor = Color.Cornsilk;
 					}
 					else
 					{
-						flag = true;
+						bAlternate = true;
 					}
-					num++;
+					i++;
 				}
-				int num2 = this.iComplete + this.iOpen + this.iDue + this.iOverdue;
-				this.label4.Text = num2 + " gesamt";
+				int iTotal = this.iComplete + this.iOpen + this.iDue + this.iOverdue;
+				this.label4.Text = iTotal + " gesamt";
 				this.label5.Text = this.iOverdue + " überfällig";
 				this.label6.Text = this.iDue + " fällig";
 				this.label7.Text = this.iOpen + " offen";
@@ -412,23 +410,23 @@ namespace ZennoLin
 				}
 				if (dataTable != null)
 				{
-					int num = 0;
+					int i = 0;
 					foreach (DataRow dataRow in dataTable.Rows)
 					{
 						try
 						{
 							this.LstToDo.Items.Add(dataRow["task"].ToString());
-							this.LstToDo.Items[num].SubItems.Add(Convert.ToDateTime(dataRow["due"]).Date.ToString("dd.MM.yy"));
-							this.LstToDo.Items[num].SubItems.Add(dataRow["responsible"].ToString());
-							this.LstToDo.Items[num].SubItems.Add(dataRow["notes"].ToString());
-							this.LstToDo.Items[num].SubItems.Add(dataRow["isfinished"].ToString());
-							this.LstToDo.Items[num].SubItems.Add(dataRow["id"].ToString());
-							this.LstToDo.Items[num].SubItems.Add(dataRow["access"].ToString());
+							this.LstToDo.Items[i].SubItems.Add(Convert.ToDateTime(dataRow["due"]).Date.ToString("dd.MM.yy"));
+							this.LstToDo.Items[i].SubItems.Add(dataRow["responsible"].ToString());
+							this.LstToDo.Items[i].SubItems.Add(dataRow["notes"].ToString());
+							this.LstToDo.Items[i].SubItems.Add(dataRow["isfinished"].ToString());
+							this.LstToDo.Items[i].SubItems.Add(dataRow["id"].ToString());
+							this.LstToDo.Items[i].SubItems.Add(dataRow["access"].ToString());
 						}
 						catch
 						{
 						}
-						num++;
+						i++;
 					}
 				}
 				this.MakeColors();
@@ -608,13 +606,13 @@ namespace ZennoLin
 				ftpWebRequest.Credentials = new NetworkCredential(ConfigurationManager.AppSettings["FtpUser"], ConfigurationManager.AppSettings["FtpPassword"]);
 				ftpWebResponse = (FtpWebResponse)ftpWebRequest.GetResponse();
 				stream = ftpWebResponse.GetResponseStream();
-				int num = 2048;
-				byte[] buffer = new byte[num];
-				int num2 = stream.Read(buffer, 0, num);
-				while (num2 > 0)
+				int iBufferSize = 2048;
+				byte[] buffer = new byte[iBufferSize];
+				int iRead = stream.Read(buffer, 0, iBufferSize);
+				while (iRead > 0)
 				{
-					FileStream.Write(buffer, 0, num2);
-					num2 = stream.Read(buffer, 0, num);
+					FileStream.Write(buffer, 0, iRead);
+					iRead = stream.Read(buffer, 0, iBufferSize);
 				}
 				result = false;
 			}
@@ -653,12 +651,12 @@ namespace ZennoLin
 				ftpWebRequest.Method = "NLST";
 				WebResponse response = ftpWebRequest.GetResponse();
 				StreamReader streamReader = new StreamReader(response.GetResponseStream());
-				string value = streamReader.ReadLine();
-				while (value != null)
+				string sLine = streamReader.ReadLine();
+				while (sLine != null)
 				{
-					sb.Append(value);
+					sb.Append(sLine);
 					sb.Append("\n");
-					value = streamReader.ReadLine();
+					sLine = streamReader.ReadLine();
 				}
 				sb.Remove(sb.ToString().LastIndexOf('\n'), 1);
 				streamReader.Close();
@@ -694,24 +692,24 @@ namespace ZennoLin
 							if (MessageBox.Show("Deine Version des Wedding Planer ist nicht mehr aktuell. Möchtest du das Update jetzt durchführen?\n\nHinweis: Wenn du das Update nicht durchführst, werden einige Funktionen für dich nicht mehr vorhanden sein.", "Version veraltet", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 							{
 								Globals.ProcessDlgShow(11);
-								string text = string.Empty;
-								System.Collections.ArrayList arrayList = new System.Collections.ArrayList();
-								foreach (DataRow dataRow2 in dataTable.Rows)
+								string sFiles = string.Empty;
+								System.Collections.ArrayList FileList = new System.Collections.ArrayList();
+								foreach (DataRow drVersion in dataTable.Rows)
 								{
-									text += dataRow2["files_changed"].ToString();
-									text += "; ";
+									sFiles += drVersion["files_changed"].ToString();
+									sFiles += "; ";
 								}
 								if (!System.IO.File.Exists(Path.Combine(Directory.GetCurrentDirectory(), "Torvovio.Updater.exe")))
 								{
-									text += "Torvovio.Updater.exe; ";
+									sFiles += "Torvovio.Updater.exe; ";
 								}
-								while (text.Length > 0)
+								while (sFiles.Length > 0)
 								{
-									string text2 = text.Substring(0, text.IndexOf("; "));
-									text = text.Remove(0, text.IndexOf("; ") + 2);
-									if (arrayList.IndexOf(text2) == -1)
+									string sFile = sFiles.Substring(0, sFiles.IndexOf("; "));
+									sFiles = sFiles.Remove(0, sFiles.IndexOf("; ") + 2);
+									if (FileList.IndexOf(sFile) == -1)
 									{
-										arrayList.Add(text2);
+										FileList.Add(sFile);
 									}
 								}
 								ComObj.iProgressBarState++;
@@ -722,26 +720,26 @@ namespace ZennoLin
 								ComObj.iProgressBarState++;
 								string[] files = GetFileList() ?? new string[0];
                                 ComObj.iProgressBarState++;
-                                ComObj.iProgressBarStateMax = ComObj.iProgressBarState + arrayList.Count;
+                                ComObj.iProgressBarStateMax = ComObj.iProgressBarState + FileList.Count;
 								bool result = false;
 								for (int i = 0; i < files.Length; i++)
 								{
-									string text3 = files[i];
-									if (text3 != "." && text3 != "..")
+									string sFileName = files[i];
+									if (sFileName != "." && sFileName != "..")
 									{
-										bool flag = false;
-										if (arrayList.IndexOf(text3) != -1)
+										bool bDownload = false;
+										if (FileList.IndexOf(sFileName) != -1)
 										{
-											flag = true;
+											bDownload = true;
 										}
-										int num = 10;
-										while (flag)
+										int iTries = 10;
+										while (bDownload)
 										{
-											flag = this.Download(string.Empty, text3);
-											num--;
-											if (num < 1)
+											bDownload = this.Download(string.Empty, sFileName);
+											iTries--;
+											if (iTries < 1)
 											{
-												flag = false;
+												bDownload = false;
 												result = false;
 												ComObj.bShowProcessState = false;
 												MessageBox.Show("Das automatische Update ist leider fehlgeschlagen. Bitte versuche es später nochmal erneut.", "Version veraltet", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -749,7 +747,7 @@ namespace ZennoLin
 											}
 										}
                                         ComObj.iProgressBarState++;
-										if (num < 1)
+										if (iTries < 1)
 										{
 											break;
 										}
@@ -760,12 +758,12 @@ namespace ZennoLin
 								{
 									Globals.ProcessDlgClose();
 									MessageBox.Show("Die Daten wurden runtergeladen. Das Update wird jetzt installiert", "Update Installieren", MessageBoxButtons.OK, MessageBoxIcon.Question);
-									string text4 = "\"Wedding Planer.exe\" -U" + Globals.User.Name + "-P" + Globals.User.Password + "-W" + Globals.Wedding.Id + " \"";
-									foreach (string str in arrayList)
+									string sArguments = "\"Wedding Planer.exe\" -U" + Globals.User.Name + "-P" + Globals.User.Password + "-W" + Globals.Wedding.Id + " \"";
+									foreach (string sFile in FileList)
 									{
-										text4 = text4 + "-F" + str;
+										sArguments = sArguments + "-F" + sFile;
 									}
-									text4 += "\"";
+									sArguments += "\"";
 									try
 									{
 										if (File.Exists(Path.Combine("updates", "Torvovio.Updater.exe")))
@@ -775,7 +773,7 @@ namespace ZennoLin
 											File.Delete(Path.Combine(Directory.GetCurrentDirectory(), "updates", "Torvovio.Updater.exe"));
 										}
 										System.Threading.Thread.Sleep(500);
-										System.Diagnostics.Process process = System.Diagnostics.Process.Start("Torvovio.Updater.exe", text4);
+										System.Diagnostics.Process process = System.Diagnostics.Process.Start("Torvovio.Updater.exe", sArguments);
 										if (process != null)
 										{
 											Application.Exit();
@@ -790,52 +788,52 @@ namespace ZennoLin
 							}
 							else
 							{
-								string text5 = string.Empty;
-								foreach (DataRow dataRow3 in dataTable.Rows)
+								string sModules = string.Empty;
+								foreach (DataRow drVersion in dataTable.Rows)
 								{
-									text5 += dataRow3["modules_changed"].ToString();
-									text5 += "; ";
+									sModules += drVersion["modules_changed"].ToString();
+									sModules += "; ";
 								}
-								while (text5.Length > 0)
+								while (sModules.Length > 0)
 								{
-									string str2 = text5.Substring(0, text5.IndexOf("; "));
-									text5 = text5.Remove(0, text5.IndexOf("; ") + 2);
-									if (str2 == "Gästeliste")
+									string sModule = sModules.Substring(0, sModules.IndexOf("; "));
+									sModules = sModules.Remove(0, sModules.IndexOf("; ") + 2);
+									if (sModule == "Gästeliste")
 									{
 										Globals.User.Perms.GuestList_View = false;
 										Globals.User.Perms.GuestList_Add = false;
 										Globals.User.Perms.GuestList_Edit = false;
 										Globals.User.Perms.GuestList_Delete = false;
 									}
-									else if (str2 == "Aufgabenverwaltung")
+									else if (sModule == "Aufgabenverwaltung")
 									{
 										Globals.User.Perms.TaskManagement_View = false;
 										Globals.User.Perms.TaskManagement_Add = false;
 										Globals.User.Perms.TaskManagement_Edit = false;
 										Globals.User.Perms.TaskManagement_Delete = false;
 									}
-									else if (str2 == "Bettenbelegung")
+									else if (sModule == "Bettenbelegung")
 									{
 										Globals.User.Perms.BedManagement_View = false;
 										Globals.User.Perms.BedManagement_Add = false;
 										Globals.User.Perms.BedManagement_Edit = false;
 										Globals.User.Perms.BedManagement_Delete = false;
 									}
-									else if (str2 == "Ablaufplanung")
+									else if (sModule == "Ablaufplanung")
 									{
 										Globals.User.Perms.TimeTableEditor_View = Globals.Rights.none;
 										Globals.User.Perms.TimeTableEditor_Add = false;
 										Globals.User.Perms.TimeTableEditor_Edit = false;
 										Globals.User.Perms.TimeTableEditor_Delete = false;
 									}
-									else if (str2 == "Benutzer")
+									else if (sModule == "Benutzer")
 									{
 										Globals.User.Perms.UserEditor_View = false;
 										Globals.User.Perms.UserEditor_Add = false;
 										Globals.User.Perms.UserEditor_Edit = false;
 										Globals.User.Perms.UserEditor_Delete = false;
 									}
-									else if (str2 == "Hochzeiten")
+									else if (sModule == "Hochzeiten")
 									{
 										Globals.User.Perms.WeddingEditor_View = false;
 										Globals.User.Perms.WeddingEditor_Add = false;
@@ -846,14 +844,14 @@ namespace ZennoLin
 										Globals.User.Perms.OwnWeddingEditor_Edit = false;
 										Globals.User.Perms.OwnWeddingEditor_Delete = false;
 									}
-									else if (str2 == "Notizen")
+									else if (sModule == "Notizen")
 									{
 										Globals.User.Perms.NotesEditor_View = false;
 										Globals.User.Perms.NotesEditor_Add = false;
 										Globals.User.Perms.NotesEditor_Edit = false;
 										Globals.User.Perms.NotesEditor_Delete = false;
 									}
-									else if (str2 == "Kostenrechner")
+									else if (sModule == "Kostenrechner")
 									{
 										Globals.User.Perms.CostsCalculator_View = false;
 										Globals.User.Perms.CostsCalculator_Add = false;
@@ -869,9 +867,9 @@ namespace ZennoLin
 						}
 					}
 				}
-				catch (Exception ex2)
+				catch (Exception ex)
 				{
-					MessageBox.Show(ex2.Message);
+					MessageBox.Show(ex.Message);
 				}
 			}
 			finally
@@ -1212,9 +1210,9 @@ namespace ZennoLin
 			try
 			{
 				ListView.SelectedListViewItemCollection selectedItems = this.LstToDo.SelectedItems;
-				string text = selectedItems[0].SubItems[1].Text;
-				text = text.Insert(text.Length - 2, "20");
-				ToDo toDo = new ToDo(selectedItems[0].SubItems[0].Text, selectedItems[0].SubItems[2].Text, Convert.ToDateTime(text), selectedItems[0].SubItems[3].Text);
+				string sDue = selectedItems[0].SubItems[1].Text;
+				sDue = sDue.Insert(sDue.Length - 2, "20");
+				ToDo toDo = new ToDo(selectedItems[0].SubItems[0].Text, selectedItems[0].SubItems[2].Text, Convert.ToDateTime(sDue), selectedItems[0].SubItems[3].Text);
 				toDo.checkBox1.Enabled = true;
 				if (Globals.User.Perms.ToDoList_View == Globals.Rights.limited)
 				{
@@ -1289,23 +1287,23 @@ namespace ZennoLin
 		{
 			this.components = new Container();
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(Form1));
-			ListViewItem value = new ListViewItem("");
-			ListViewItem value2 = new ListViewItem("");
-			ListViewItem value3 = new ListViewItem("");
-			ListViewItem value4 = new ListViewItem("");
-			ListViewItem value5 = new ListViewItem("");
-			ListViewItem value6 = new ListViewItem("");
-			ListViewItem value7 = new ListViewItem("");
-			ListViewItem value8 = new ListViewItem("");
-			ListViewItem value9 = new ListViewItem("");
-			ListViewItem value10 = new ListViewItem("");
-			ListViewItem value11 = new ListViewItem("");
-			ListViewItem value12 = new ListViewItem("");
-			ListViewItem value13 = new ListViewItem("");
-			ListViewItem value14 = new ListViewItem("");
-			ListViewItem value15 = new ListViewItem("");
-			ListViewItem value16 = new ListViewItem("");
-			ListViewItem value17 = new ListViewItem("");
+			ListViewItem listViewItem1 = new ListViewItem("");
+			ListViewItem listViewItem2 = new ListViewItem("");
+			ListViewItem listViewItem3 = new ListViewItem("");
+			ListViewItem listViewItem4 = new ListViewItem("");
+			ListViewItem listViewItem5 = new ListViewItem("");
+			ListViewItem listViewItem6 = new ListViewItem("");
+			ListViewItem listViewItem7 = new ListViewItem("");
+			ListViewItem listViewItem8 = new ListViewItem("");
+			ListViewItem listViewItem9 = new ListViewItem("");
+			ListViewItem listViewItem10 = new ListViewItem("");
+			ListViewItem listViewItem11 = new ListViewItem("");
+			ListViewItem listViewItem12 = new ListViewItem("");
+			ListViewItem listViewItem13 = new ListViewItem("");
+			ListViewItem listViewItem14 = new ListViewItem("");
+			ListViewItem listViewItem15 = new ListViewItem("");
+			ListViewItem listViewItem16 = new ListViewItem("");
+			ListViewItem listViewItem17 = new ListViewItem("");
 			this.groupBox1 = new GroupBox();
 			this.label3 = new Label();
 			this.comboBox1 = new ComboBox();
@@ -1681,23 +1679,23 @@ namespace ZennoLin
 			this.LstToDo.GridLines = true;
 			this.LstToDo.Items.AddRange(new ListViewItem[]
 			{
-				value,
-				value2,
-				value3,
-				value4,
-				value5,
-				value6,
-				value7,
-				value8,
-				value9,
-				value10,
-				value11,
-				value12,
-				value13,
-				value14,
-				value15,
-				value16,
-				value17
+				listViewItem1,
+				listViewItem2,
+				listViewItem3,
+				listViewItem4,
+				listViewItem5,
+				listViewItem6,
+				listViewItem7,
+				listViewItem8,
+				listViewItem9,
+				listViewItem10,
+				listViewItem11,
+				listViewItem12,
+				listViewItem13,
+				listViewItem14,
+				listViewItem15,
+				listViewItem16,
+				listViewItem17
 			});
 			this.LstToDo.Location = new Point(5, 21);
 			this.LstToDo.MultiSelect = false;

@@ -267,54 +267,54 @@ namespace ZennoLin
             {
                 if (TxtPerson.HasText && TxtTask.HasText)
                 {
-                    string str2;
+                    string sFinished;
                     if (this.iId == -1)
                     {
-                        str2 = "";
-                        string str3 = "";
+                        sFinished = "";
+                        string sAccess = "";
 
                         if (this.checkBox1.Checked)
                         {
-                            str2 = "ja";
+                            sFinished = "ja";
                         }
                         else
                         {
-                            str2 = "nein";
+                            sFinished = "nein";
                         }
                         if (this.Chk_Visibility.Checked)
                         {
-                            str3 = "full";
+                            sAccess = "full";
                         }
                         else
                         {
-                            str3 = "limited";
+                            sAccess = "limited";
                         }
 
-                        (ZennoLin.Globals.MySqlCon).DoNoReturnCmd("INSERT INTO wepl_tasks (task,due,responsible,isfinished,notes,access,id_wedding, modifydate) VALUES ('" + EscapeSqlValue(TxtTask.Text) + "','" + dateTimePicker1.Value.ToString("yyyy-MM-dd") + "','" + EscapeSqlValue(TxtPerson.Text) + "','" + str2 + "','" + EscapeSqlValue(txtNotes.Text)+"','"+str3+"'," + ZennoLin.Globals.User.WeddingId + ", '"+ZennoLin.Globals.DateTimeMySql()+"')");
+                        Globals.MySqlCon.DoNoReturnCmd("INSERT INTO wepl_tasks (task,due,responsible,isfinished,notes,access,id_wedding, modifydate) VALUES ('" + EscapeSqlValue(TxtTask.Text) + "','" + dateTimePicker1.Value.ToString("yyyy-MM-dd") + "','" + EscapeSqlValue(TxtPerson.Text) + "','" + sFinished + "','" + EscapeSqlValue(txtNotes.Text)+"','"+sAccess+"'," + Globals.User.WeddingId + ", '"+Globals.DateTimeMySql()+"')");
                     }
                     else
                     {
-                        string str = "";
-                        string str1 = "";
+                        sFinished = "";
+                        string sAccess = "";
 
                         if (this.checkBox1.Checked)
                         {
-                            str = "ja";
+                            sFinished = "ja";
                         }
                         else
                         {
-                            str = "nein";
+                            sFinished = "nein";
                         }
                         if (this.Chk_Visibility.Checked)
                         {
-                            str1 = "full";
+                            sAccess = "full";
                         }
                         else
                         {
-                            str1 = "limited";
+                            sAccess = "limited";
                         }
 
-                        (ZennoLin.Globals.MySqlCon).DoNoReturnCmd("UPDATE wepl_tasks SET task = '" + EscapeSqlValue(TxtTask.Text) + "', due = '" + ConvertDateTimeToMySqlDate(dateTimePicker1.Value) + "', responsible = '" + EscapeSqlValue(TxtPerson.Text) + "', isfinished = '" + str + "', notes = '" + EscapeSqlValue(txtNotes.Text) + "', access ='" + str1 + "', modifydate = '" + ZennoLin.Globals.DateTimeMySql() + "' WHERE id =" + this.iId.ToString());
+                        Globals.MySqlCon.DoNoReturnCmd("UPDATE wepl_tasks SET task = '" + EscapeSqlValue(TxtTask.Text) + "', due = '" + ConvertDateTimeToMySqlDate(dateTimePicker1.Value) + "', responsible = '" + EscapeSqlValue(TxtPerson.Text) + "', isfinished = '" + sFinished + "', notes = '" + EscapeSqlValue(txtNotes.Text) + "', access ='" + sAccess + "', modifydate = '" + Globals.DateTimeMySql() + "' WHERE id =" + this.iId.ToString());
                     }
                     this.Close();
                     base.DialogResult = DialogResult.OK;
@@ -358,20 +358,20 @@ namespace ZennoLin
 
         private string ConvertDateTimeToMySqlDate(DateTime Date)
         {
-            string str = "";
-            str = str + Date.Year.ToString();
-            str = str + "-";
+            string sDate = "";
+            sDate = sDate + Date.Year.ToString();
+            sDate = sDate + "-";
             if (Date.Month <= 9)
             {
-                str = str + "0";
+                sDate = sDate + "0";
             }
-            str = str + Date.Month.ToString();
-            str = str + "-";
+            sDate = sDate + Date.Month.ToString();
+            sDate = sDate + "-";
             if (Date.Day <= 9)
             {
-                str = str + "0";
+                sDate = sDate + "0";
             }
-            return (str + Date.Day.ToString());
+            return (sDate + Date.Day.ToString());
         }
 
         private void resetbtn_Click(object sender, EventArgs e)
