@@ -30,9 +30,9 @@ namespace ZennoLin
       {
         DataTable mytable;
 
-        switch( Convert.ToInt32(Mode) )
+        switch (Mode)
         {
-          case (int)Globals.Mode.UserDel:
+          case Globals.Mode.UserDel:
             mytable = null;
             if (Globals.User.Perms.SuperAdmin)
             {
@@ -53,7 +53,7 @@ namespace ZennoLin
             }            
           break;
 
-          case (int)Globals.Mode.WeddingDel:
+          case Globals.Mode.WeddingDel:
             mytable = Globals.MySqlCon.ReturnCmd("SELECT name,id from global_weddings where id != "+Globals.User.WeddingId);
             if ( mytable != null )
             {
@@ -76,9 +76,9 @@ namespace ZennoLin
             if (MessageBox.Show("Der Datensatz wird komplett gelöscht und kann nicht wiederhergestellt werden. Vorgang fortsetzen?","Sicherheitsabfrage",MessageBoxButtons.YesNo,MessageBoxIcon.Question) == DialogResult.Yes)
             {
               Globals.ProcessDlgShow((int)Globals.ProcessDlgState.ModeDeleteData);
-              switch (Convert.ToInt32(Mode))
+              switch (Mode)
               {
-                case (int)Globals.Mode.UserDel:
+                case Globals.Mode.UserDel:
                   if (Globals.MySqlCon.DoNoReturnCmd("DELETE FROM global_user where id = " + IdUser[Cmb_UserDel.SelectedIndex]))
                   {
                     IdUser.RemoveAt(Cmb_UserDel.SelectedIndex);
@@ -87,7 +87,7 @@ namespace ZennoLin
                   }
                 break;
 
-                case (int)Globals.Mode.WeddingDel:
+                case Globals.Mode.WeddingDel:
                   Globals.MySqlCon.DoNoReturnCmd("DELETE FROM global_user where id_wedding =" + IdWedding[Cmb_UserDel.SelectedIndex]);
                   Globals.ComObj.iProgressBarState+=1;
               
@@ -141,8 +141,7 @@ namespace ZennoLin
         }
 				finally
 				{
-					Communication Comobj = Communication.getInstance();
-					Comobj.bShowProcessState = false;
+					Communication.getInstance().bShowProcessState = false;
 				}
       }
     }

@@ -110,10 +110,10 @@ namespace ZennoLin
                 Btn_Close.Enabled = false;
                 Btn_Back.Enabled = false;
 
-                switch (Convert.ToInt32(Mode))
+                switch (Mode)
                 {
                     #region Add new Wedding
-                    case (int)Globals.Mode.WeddingAdd: // Add a new wedding
+                    case Globals.Mode.WeddingAdd: // Add a new wedding
                         DataTable dt = null;
                         string weddingid = "-1";
                         
@@ -296,7 +296,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
                     #endregion
 
                     #region RegisterWepl
-                    case (int)Globals.Mode.WeplRegister:
+                    case Globals.Mode.WeplRegister:
                         DoWork.Prgrs_SavingData.Maximum = 2;  // Set the Progressbar Maximum
                         DoWork.Prgrs_SavingData.Value = 0;
                         DoWork.lbl_Action.Text = "Der Schlüssel wird eingetragen.";
@@ -309,7 +309,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
                     #endregion
 
                     #region Reset PW
-                    case (int)Globals.Mode.ResetPw:
+                    case Globals.Mode.ResetPw:
                         DoWork.lbl_Action.Text = "Die Eingaben werden verifiziert.";
                         DoWork.lbl_Action.Refresh();
                         DoWork.Prgrs_SavingData.Maximum = 4;  // Set the Progressbar Maximum
@@ -401,9 +401,9 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
 
                     #endregion
 
-                    case (int)Globals.Mode.UserEdit:
-                    case (int)Globals.Mode.UserRegister:
-                    case (int)Globals.Mode.UserAdd: // Add a new User
+                    case Globals.Mode.UserEdit:
+                    case Globals.Mode.UserRegister:
+                    case Globals.Mode.UserAdd: // Add a new User
                         
                         #region Save User
 
@@ -659,33 +659,33 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
 			{
 				// Load The Wizzard Steps
 				bool WithOverview = true;
-				switch (Convert.ToInt32(Mode))
+				switch (Mode)
 				{
-					case (int)Globals.Mode.UserAdd:
+					case Globals.Mode.UserAdd:
 						AddUserDetails();
                         AddNewUserPermissions();
 						break;
-					case (int)Globals.Mode.WeddingAdd:
+					case Globals.Mode.WeddingAdd:
                         AddPrductKey();
                         AddWeddingDetails();
 						AddWeddingOptions();
                         AddUserDetails();
 						break;
-					case (int)Globals.Mode.WeddingEdit:
+					case Globals.Mode.WeddingEdit:
                         AddSelectWedding();
                         AddWeddingDetails();
                         AddWeddingOptions();
 						break;
-					case (int)Globals.Mode.UserRegister:
+					case Globals.Mode.UserRegister:
 						AddUserDetails();
 						break;
-                    case (int)Globals.Mode.WeplRegister:
+                    case Globals.Mode.WeplRegister:
                         AddPrductKey();
                         break;
-                    case (int)Globals.Mode.ResetPw:
+                    case Globals.Mode.ResetPw:
                         AddUserForgotPw();
                         break;
-                    case (int)Globals.Mode.UserEdit:
+                    case Globals.Mode.UserEdit:
                         AddSelectUser();
                         AddUserDetails();
                         AddNewUserPermissions();
@@ -701,7 +701,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
 			}
 			if (iIndex <= CtrlList.Count)
 			{
-				panel1.Controls.Add((Control)CtrlList[iIndex]);
+				panel1.Controls.Add(CtrlList[iIndex]);
 				HeadLine.Text = (string)WizzardTitles[iIndex];
 				Description.Text = (string)WizzardDescriptions[iIndex];
 				pictureBox1.Image = ListImages.Images[iIndex];
@@ -808,7 +808,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
 			}
 			else
 				throw (new Exception("NewUserDetails already exist"));
-			CtrlList.Add(NewUserDetails.GetNextControl((Control)null, true));
+			CtrlList.Add(NewUserDetails.GetNextControl(null, true));
 			WizzardTitles.Add(NewUserDetails.Text);
 			WizzardDescriptions.Add("Bitte gib die erforderlichen Daten für den Benutzer ein.");
 			ListImages.Images.Add(imageList2.Images[1]);
@@ -822,7 +822,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
             }
             else
                 throw (new Exception("NewUserPermissions already exist"));
-            CtrlList.Add(NewUserPermissions.GetNextControl((Control)null, true));
+            CtrlList.Add(NewUserPermissions.GetNextControl(null, true));
             WizzardTitles.Add(NewUserPermissions.Text);
             WizzardDescriptions.Add("Bitte setze für diesen Benutzer die neuen Berechtigungen.");
             ListImages.Images.Add(imageList2.Images[2]);
@@ -836,7 +836,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
 			}
 			else
 				throw (new Exception("WeddingDetails already exist"));
-			CtrlList.Add(WeddingDetails.GetNextControl((Control)null, true));
+			CtrlList.Add(WeddingDetails.GetNextControl(null, true));
 			WizzardTitles.Add(WeddingDetails.Text);
 			WizzardDescriptions.Add("Bitte gib alle Daten zur neuen Hochzeit ein. Die Felder \"offen\" können verwendet werden, wenn Daten noch nicht klar sind.");
 			ListImages.Images.Add(imageList2.Images[0]);
@@ -850,7 +850,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
 			}
 			else
 				throw (new Exception("WeddingOptions already exist"));
-			CtrlList.Add(WeddingOptions.GetNextControl((Control)null, true));
+			CtrlList.Add(WeddingOptions.GetNextControl(null, true));
 			WizzardTitles.Add(WeddingOptions.Text);
 			WizzardDescriptions.Add("Bitte triff die entsprechenden Einstellungen. Diese können auch später noch bearbeitet werden.");
 			ListImages.Images.Add(imageList2.Images[7]);
@@ -879,7 +879,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
             }
             else
                 throw (new Exception("DoWork already exist"));
-            CtrlList.Add(DoWork.GetNextControl((Control)null, true));
+            CtrlList.Add(DoWork.GetNextControl(null, true));
             WizzardTitles.Add(DoWork.Text);
             WizzardDescriptions.Add("Alle Eingaben werden jetzt gespeichert.");
             ListImages.Images.Add(imageList2.Images[4]);
@@ -893,7 +893,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
             }
             else
                 throw (new Exception("Finish already exist"));
-            CtrlList.Add(Finish.GetNextControl((Control)null, true));
+            CtrlList.Add(Finish.GetNextControl(null, true));
             WizzardTitles.Add(Finish.Text);
             WizzardDescriptions.Add("");
             ListImages.Images.Add(imageList2.Images[5]);
@@ -907,7 +907,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
             }
             else
                 throw (new Exception("Overview already exist"));
-            CtrlList.Add(Overview.GetNextControl((Control)null, true));
+            CtrlList.Add(Overview.GetNextControl(null, true));
             WizzardTitles.Add(Overview.Text);
             WizzardDescriptions.Add("");
             ListImages.Images.Add(imageList2.Images[6]);
@@ -921,7 +921,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
             }
             else
                 throw (new Exception("SelectUser already exist"));
-            CtrlList.Add(SelectUser.GetNextControl((Control)null, true));
+            CtrlList.Add(SelectUser.GetNextControl(null, true));
             WizzardTitles.Add(SelectUser.Text);
             WizzardDescriptions.Add("Bitte gib die erforderlichen Informationen ein um ein neues Passwort zu erhalten.");
             ListImages.Images.Add(imageList2.Images[3]);
@@ -935,7 +935,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
             }
             else
                 throw (new Exception("SelectUser already exist"));
-            CtrlList.Add(SelectUser.GetNextControl((Control)null, true));
+            CtrlList.Add(SelectUser.GetNextControl(null, true));
             WizzardTitles.Add("Benutzer bearbeiten");
             WizzardDescriptions.Add("Bitte wähle einen Benutzer um diesen zu bearbeiten.");
             ListImages.Images.Add(imageList2.Images[1]);
@@ -949,7 +949,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
             }
             else
                 throw (new Exception("SelectUser already exist"));
-            CtrlList.Add(SelectUser.GetNextControl((Control)null, true));
+            CtrlList.Add(SelectUser.GetNextControl(null, true));
             WizzardTitles.Add("Hochzeit bearbeiten");
             WizzardDescriptions.Add("Bitte wähle eine Hochzeit um diese zu bearbeiten.");
             ListImages.Images.Add(imageList2.Images[1]);
