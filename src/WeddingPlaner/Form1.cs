@@ -552,7 +552,7 @@ namespace ZennoLin
 		{
 			try
 			{
-				Globals.MySqlCon.DoNoReturnCmd("Update global_user SET lastlogin='" + Globals.DateTimeMySql() + "',wepl_version = '3.1.4.6' ,wepl_date = '02.03.08 17:30'  WHERE id = '" + Globals.User.Id + "'");
+				Globals.MySqlCon.DoNoReturnCmd("Update global_user SET lastlogin='" + Globals.DateTimeMySql() + "',wepl_version = '" + Globals.sVersion + "' ,wepl_date = '" + Globals.sVersionDate + "'  WHERE id = '" + Globals.User.Id + "'");
 			}
 			catch (Exception ex)
 			{
@@ -680,16 +680,16 @@ namespace ZennoLin
 			{
 				try
 				{
-					DataTable dataTable = Globals.MySqlCon.ReturnCmd("SELECT * FROM wepl_options WHERE actual_version > '3.1.4.6' ORDER BY id desc");
+					DataTable dataTable = Globals.MySqlCon.ReturnCmd("SELECT * FROM wepl_options WHERE actual_version > '" + Globals.sVersion + "' ORDER BY id desc");
 					if (dataTable != null && dataTable.Rows.Count > 0)
 					{
 						DataRow dataRow = dataTable.Rows[0];
-						if (dataRow["actual_version"].ToString() != "3.1.4.6" || dataRow["date"].ToString() != "02.03.08 17:30")
+						if (dataRow["actual_version"].ToString() != Globals.sVersion || dataRow["date"].ToString() != Globals.sVersionDate)
 						{
 							Globals.ProcessDlgClose();
 
                             //Update wenn der Benutzer die Frage bejaht:
-							if (MessageBox.Show("Deine Version des Wedding Planer ist nicht mehr aktuell. Möchtest du das Update jetzt durchführen?\n\nHinweis: Wenn du das Update nicht durchführst, werden einige Funktionen für dich nicht mehr vorhanden sein.", "Version veraltet", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+							if (MessageBox.Show(Globals.MSG_NOTACTUALVERSION, "Version veraltet", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 							{
 								Globals.ProcessDlgShow(11);
 								string sFiles = string.Empty;
@@ -742,7 +742,7 @@ namespace ZennoLin
 												bDownload = false;
 												result = false;
 												ComObj.bShowProcessState = false;
-												MessageBox.Show("Das automatische Update ist leider fehlgeschlagen. Bitte versuche es später nochmal erneut.", "Version veraltet", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+												MessageBox.Show(Globals.MSG_VERSIONUPDATENOTOK, "Version veraltet", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 												break;
 											}
 										}
@@ -757,7 +757,7 @@ namespace ZennoLin
 								if (result)
 								{
 									Globals.ProcessDlgClose();
-									MessageBox.Show("Die Daten wurden runtergeladen. Das Update wird jetzt installiert", "Update Installieren", MessageBoxButtons.OK, MessageBoxIcon.Question);
+									MessageBox.Show(Globals.QST_INSTALLNEWUPDATE, "Update Installieren", MessageBoxButtons.OK, MessageBoxIcon.Question);
 									string sArguments = "\"Wedding Planer.exe\" -U" + Globals.User.Name + "-P" + Globals.User.Password + "-W" + Globals.Wedding.Id + " \"";
 									foreach (string sFile in FileList)
 									{
@@ -1218,7 +1218,7 @@ namespace ZennoLin
 				{
 					toDo.Chk_Visibility.Enabled = false;
 				}
-				if (selectedItems[0].SubItems[6].Text == "limited")
+				if (selectedItems[0].SubItems[6].Text == Globals.LIMITEDRIGHTS)
 				{
 					toDo.Chk_Visibility.Checked = false;
 				}
@@ -1242,7 +1242,7 @@ namespace ZennoLin
 			}
 			catch
 			{
-				MessageBox.Show("Du musst ein Element auswählen.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(Globals.MSG_NOITEMSELECTED, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -1256,7 +1256,7 @@ namespace ZennoLin
 			}
 			catch
 			{
-				MessageBox.Show("Du musst ein Element auswählen.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(Globals.MSG_NOITEMSELECTED, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -1270,7 +1270,7 @@ namespace ZennoLin
 			}
 			catch
 			{
-				MessageBox.Show("Du musst ein Element auswählen.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(Globals.MSG_NOITEMSELECTED, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 

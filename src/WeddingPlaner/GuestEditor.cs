@@ -192,10 +192,10 @@ namespace ZennoLin
 			}
 		}
 		void LoadBedInformation() {
-			cmbBedExistCategory.Items.Add("Matratzenlager");
-			cmbBedExistCategory.Items.Add("Gästebett");
-			cmbBedExistCategory.Items.Add("Hotel/Pension");
-			cmbBedExistCategory.Items.Add("Kategorie zu klären");
+			cmbBedExistCategory.Items.Add(Globals.PlacementHuge);
+			cmbBedExistCategory.Items.Add(Globals.PlacementGuestBed);
+			cmbBedExistCategory.Items.Add(Globals.PlacementHotel);
+			cmbBedExistCategory.Items.Add(Globals.PlacementUnknown);
 			
 			DataTable Dt = Globals.MySqlCon.ReturnCmd("SELECT count(*) as numofbeds,(SELECT category FROM wepl_beds_exist where id_guests = " +
 			                                          Guest.Id + " LIMIT 1) as category FROM wepl_beds_exist where id_guests = " + Guest.Id);
@@ -288,7 +288,7 @@ namespace ZennoLin
 					}
 				} else {
 					Globals.ProcessDlgClose();
-					MessageBox.Show("Es wurden nicht alle erforderlichen Daten eingetragen. Bitte vervollständigen.", "Fehler",MessageBoxButtons.OK,MessageBoxIcon.Error);
+					MessageBox.Show(Globals.MSG_NOTALLFIELDSCOMPLETE, "Fehler",MessageBoxButtons.OK,MessageBoxIcon.Error);
 				}
 				
 			} catch (Exception exc) {

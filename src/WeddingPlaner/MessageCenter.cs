@@ -104,12 +104,12 @@ namespace ZennoLin
                 }
                 else
                 {
-                    MessageBox.Show("Du musst eine Notiz auswählen um diese löschen zu können.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(Globals.Texte.MSGCENTER_ERR_MSGDEL_NOTSELECTED, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else
             {
-                MessageBox.Show("Du musst eine Notiz auswählen um diese löschen zu können.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Globals.Texte.MSGCENTER_ERR_MSGDEL_NOTSELECTED, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -163,12 +163,12 @@ namespace ZennoLin
                         DialogResult retVal = DialogResult.None;
                         if (treeView1.Nodes[1].LastNode.PrevNode == null || treeView1.Nodes[1].LastNode.PrevNode.Tag == null)
                         {
-                            retVal = MessageBox.Show(String.Format("Soll{0} die neue{1} Nachricht{2} gespeichert werden?", "", "", ""), "Abfrage", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                            retVal = MessageBox.Show(String.Format(Globals.Texte.MSGCENTER_QST_NEWMESSAGE_SAVE, "", "", ""), "Abfrage", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                         }
                         else
                         {
 
-                            retVal = MessageBox.Show(String.Format("Soll{0} die neue{1} Nachricht{2} gespeichert werden?", "en", "n", "en"), "Abfrage", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                            retVal = MessageBox.Show(String.Format(Globals.Texte.MSGCENTER_QST_NEWMESSAGE_SAVE, "en", "n", "en"), "Abfrage", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                         }
                         if (retVal == DialogResult.Yes)
                         {
@@ -258,7 +258,7 @@ namespace ZennoLin
                                         //// Checking for Conflicts
                                         if (Convert.ToDateTime(curRow["createdate"]) != Messages[count].CreateDate)
                                         {
-                                            if (MessageBox.Show(String.Format("Die Nachricht mit dem Titel: \"{0}\" wurde bereits von einer anderen Person geändert. Soll die Notiz überschrieben werden?", Messages[count].Title), "Abfrage", MessageBoxButtons.YesNo , MessageBoxIcon.Question) != DialogResult.Yes)
+                                            if (MessageBox.Show(String.Format(Globals.Texte.MSGCENTER_QST_MSGCHANGED_SAVE, Messages[count].Title), "Abfrage", MessageBoxButtons.YesNo , MessageBoxIcon.Question) != DialogResult.Yes)
                                             {
                                                 doSave = false;
                                             }

@@ -363,7 +363,7 @@ namespace ZennoLin
             if (ToDoList_Edit) sText += 1; else sText += 0;
             if (ToDoList_Delete) sText += 1; else sText += 0;
 
-            while (sText.Length < 100)
+            while (sText.Length < Globals.iPERMSTRINGLENGTH)
             {
                 sText += 0;
             }

@@ -283,11 +283,11 @@ namespace ZennoLin
                         }
                         if (this.Chk_Visibility.Checked)
                         {
-                            sAccess = "full";
+                            sAccess = Globals.FULLRIGHTS;
                         }
                         else
                         {
-                            sAccess = "limited";
+                            sAccess = Globals.LIMITEDRIGHTS;
                         }
 
                         Globals.MySqlCon.DoNoReturnCmd("INSERT INTO wepl_tasks (task,due,responsible,isfinished,notes,access,id_wedding, modifydate) VALUES ('" + EscapeSqlValue(TxtTask.Text) + "','" + dateTimePicker1.Value.ToString("yyyy-MM-dd") + "','" + EscapeSqlValue(TxtPerson.Text) + "','" + sFinished + "','" + EscapeSqlValue(txtNotes.Text)+"','"+sAccess+"'," + Globals.User.WeddingId + ", '"+Globals.DateTimeMySql()+"')");
@@ -307,11 +307,11 @@ namespace ZennoLin
                         }
                         if (this.Chk_Visibility.Checked)
                         {
-                            sAccess = "full";
+                            sAccess = Globals.FULLRIGHTS;
                         }
                         else
                         {
-                            sAccess = "limited";
+                            sAccess = Globals.LIMITEDRIGHTS;
                         }
 
                         Globals.MySqlCon.DoNoReturnCmd("UPDATE wepl_tasks SET task = '" + EscapeSqlValue(TxtTask.Text) + "', due = '" + ConvertDateTimeToMySqlDate(dateTimePicker1.Value) + "', responsible = '" + EscapeSqlValue(TxtPerson.Text) + "', isfinished = '" + sFinished + "', notes = '" + EscapeSqlValue(txtNotes.Text) + "', access ='" + sAccess + "', modifydate = '" + Globals.DateTimeMySql() + "' WHERE id =" + this.iId.ToString());
@@ -321,7 +321,7 @@ namespace ZennoLin
                 }
                 else
                 {
-                    MessageBox.Show("Es wurden nicht alle erforderlichen Daten eingetragen. Bitte vervollständigen.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(Globals.MSG_NOTALLFIELDSCOMPLETE, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
                     if (!TxtPerson.HasText)
                     {

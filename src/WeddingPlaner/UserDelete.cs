@@ -73,7 +73,7 @@ namespace ZennoLin
         {
           if (Cmb_UserDel.SelectedIndex>=0)
           {
-            if (MessageBox.Show("Der Datensatz wird komplett gelöscht und kann nicht wiederhergestellt werden. Vorgang fortsetzen?","Sicherheitsabfrage",MessageBoxButtons.YesNo,MessageBoxIcon.Question) == DialogResult.Yes)
+            if (MessageBox.Show(Globals.QST_ASKDELETE,"Sicherheitsabfrage",MessageBoxButtons.YesNo,MessageBoxIcon.Question) == DialogResult.Yes)
             {
               Globals.ProcessDlgShow((int)Globals.ProcessDlgState.ModeDeleteData);
               switch (Mode)
@@ -132,7 +132,7 @@ namespace ZennoLin
           }
           else
           {
-            MessageBox.Show("Du musst ein Element auswählen.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(Globals.MSG_NOITEMSELECTED, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
           }
         }
         catch (Exception ex)

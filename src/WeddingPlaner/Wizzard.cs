@@ -87,7 +87,7 @@ namespace ZennoLin
 		}
         private void Btn_Close_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show("Soll der Vorgang abgebrochen werden?", "Frage", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (MessageBox.Show(Globals.QST_ASKABORT, "Frage", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 Close();
                 DialogResult = DialogResult.Abort;
@@ -133,7 +133,7 @@ namespace ZennoLin
                             {
                                 if (dt.Rows.Count > 0)
                                 {
-                                    MessageBox.Show("Die Kurzname für die Hochzeit ist bereits vergeben. Bitte ändere die Angabe.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                    MessageBox.Show(Globals.MSG_WEDDADD_WEDDALREADYEXIST, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 }
                                 else
                                 {
@@ -148,7 +148,7 @@ namespace ZennoLin
                                             {
                                                 DataRow dr = dt.Rows[0];
 
-                                                DoWork.lbl_Action.Text = "Der Benutzer wird angelegt.";
+                                                DoWork.lbl_Action.Text = Globals.Texte.DOWORK_MSG_STATE_USERADD;
                                                 this.Refresh();
 
                                                 #region Insert Weddingdates
@@ -231,7 +231,7 @@ namespace ZennoLin
                                                         weddingname = dr["name"].ToString();
                                                     }
                                                     string sTo = NewUser.Email;
-                                                    string sSubj = "Deine Registrierung: ";
+                                                    string sSubj = Globals.Texte.WZRD_MSG_WEDDINGADD_NOTEUSERHEAD;
                                                     string sCont = @"Vielen Dank für deine Registrierung.
 
 Deine Zugangsadten für den WePl lauten wie folgt:
@@ -249,7 +249,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
                                                     DoWork.Prgrs_SavingData.Value++; // Email send user
 
                                                     // Send Email to Admin
-                                                    Globals.SendEmail("Eine neue Hochzeit wurde angelegt.", string.Format("Eine neue Hochzeit wurde angelegt.\nHochzeit: {0}", weddingname));
+                                                    Globals.SendEmail(Globals.Texte.WZRD_MSG_WEDDINGADD_NOTESADMINHEAD, string.Format(Globals.Texte.WZRD_MSG_WEDDINGADD_NOTESADMINBODY, weddingname));
                                                     DoWork.Prgrs_SavingData.Value++; // Email send admin
 
                                                     #endregion
@@ -272,7 +272,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
                                     }
                                     else
                                     {
-                                        MessageBox.Show("Es wurden nicht alle erforderlichen Daten eingetragen. Bitte vervollständigen.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                        MessageBox.Show(Globals.MSG_NOTALLFIELDSCOMPLETE, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         iIndex = 0;
                                         Navigate();
                                     }
@@ -357,8 +357,8 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
                                             DoWork.lbl_Action.Refresh();
 
                                             Globals.SendEmail(SelectUser.txtEmail.Text
-                                                            , string.Format("Das Passwort für {0} wurde zurückgesetzt.", SelectUser.txtUserName.Text)
-                                                            , string.Format("Das Passwort für den Benutzer {0} wurde zurückgesetzt. Das neue Passwort lautet:\n{1}", SelectUser.txtUserName.Text, sForNewPassword)
+                                                            , string.Format(Globals.RES_EMAILHEADNEWPW, SelectUser.txtUserName.Text)
+                                                            , string.Format(Globals.RES_EMAILBODYNEWPW, SelectUser.txtUserName.Text, sForNewPassword)
                                                             );
                                             DoWork.Prgrs_SavingData.Value++; // Email send user
                                             #endregion
@@ -372,20 +372,20 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
                                 }
                                 if (Error.CompareTo(Globals.Error.WrongEmail) == 0)
                                 {
-                                    MessageBox.Show("Du hast nicht die richtige Emailadresse eingegeben.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    MessageBox.Show(Globals.MSG_LOGIN_WRONGEMAIL, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     SelectUser.txtEmail.BackColor = Color.Red;
                                     bGoBack = true;
                                 }
                                 else if (Error.CompareTo(Globals.Error.WrongWedding) == 0)
                                 {
-                                    MessageBox.Show("Du hast nicht die richtige Hochzeit ausgewählt.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    MessageBox.Show(Globals.MSG_LOGIN_WRONGWEDDING, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     SelectUser.cmbWedding.BackColor = Color.Red;
                                     bGoBack = true;
                                 }
                             }
                             else
                             {
-                                MessageBox.Show("Dein Benutzername ist ungültig!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                MessageBox.Show(Globals.MSG_LOGIN_WRONGUSER, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 SelectUser.txtUserName.BackColor = Color.Red;
                                 bGoBack = true;
                             }
@@ -414,20 +414,20 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
                 }
                 if (Error.CompareTo(Globals.Error.InsertFailed) == 0)
                 {
-                    MessageBox.Show("Die Daten konnten nicht gespeichert werden.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(Globals.MSG_INSERTNOTCOMPLETE, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 else if (Error.CompareTo(Globals.Error.DataNotComplete) == 0)
                 {
-                    MessageBox.Show("Es wurden nicht alle erforderlichen Daten eingetragen. Bitte vervollständigen.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(Globals.MSG_NOTALLFIELDSCOMPLETE, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                if (ex.Message == "Die angegebene Emailadresse ist bereits vorhanden. Bitte gib eine neue an.")
+                if (ex.Message == Globals.Texte.DOWORK_ERR_STATE_USERADD_MAILEXIST)
                     NavigateToPage(Pages.UserDetails, Pages.DoWork);
-                else if (ex.Message == "Der angegebene Benutzernanme ist bereits vergeben. Bitte gib einen neuen an.")
+                else if (ex.Message == Globals.Texte.DOWORK_ERR_STATE_USERADD_USEREXIST)
                     NavigateToPage(Pages.UserDetails, Pages.DoWork);
 
             }	
@@ -517,7 +517,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
 
             if (bReturn == false)
             {
-                MessageBox.Show("Es wurden nicht alle erforderlichen Daten eingetragen. Bitte vervollständigen.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Globals.MSG_NOTALLFIELDSCOMPLETE, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 			return bReturn;
 		}
@@ -810,7 +810,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
 				throw (new Exception("NewUserDetails already exist"));
 			CtrlList.Add(NewUserDetails.GetNextControl(null, true));
 			WizzardTitles.Add(NewUserDetails.Text);
-			WizzardDescriptions.Add("Bitte gib die erforderlichen Daten für den Benutzer ein.");
+			WizzardDescriptions.Add(Globals.Texte.WZRD_NEWUSER);
 			ListImages.Images.Add(imageList2.Images[1]);
             PageOrder.Add(Pages.UserDetails);
 		}
@@ -824,7 +824,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
                 throw (new Exception("NewUserPermissions already exist"));
             CtrlList.Add(NewUserPermissions.GetNextControl(null, true));
             WizzardTitles.Add(NewUserPermissions.Text);
-            WizzardDescriptions.Add("Bitte setze für diesen Benutzer die neuen Berechtigungen.");
+            WizzardDescriptions.Add(Globals.Texte.WZRD_USERPEMRS);
             ListImages.Images.Add(imageList2.Images[2]);
             PageOrder.Add(Pages.UserPermissions);
         }
@@ -838,7 +838,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
 				throw (new Exception("WeddingDetails already exist"));
 			CtrlList.Add(WeddingDetails.GetNextControl(null, true));
 			WizzardTitles.Add(WeddingDetails.Text);
-			WizzardDescriptions.Add("Bitte gib alle Daten zur neuen Hochzeit ein. Die Felder \"offen\" können verwendet werden, wenn Daten noch nicht klar sind.");
+			WizzardDescriptions.Add(Globals.Texte.WZRD_NEWWEDDING);
 			ListImages.Images.Add(imageList2.Images[0]);
             PageOrder.Add(Pages.WeddingDetails);
 		}
@@ -852,7 +852,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
 				throw (new Exception("WeddingOptions already exist"));
 			CtrlList.Add(WeddingOptions.GetNextControl(null, true));
 			WizzardTitles.Add(WeddingOptions.Text);
-			WizzardDescriptions.Add("Bitte triff die entsprechenden Einstellungen. Diese können auch später noch bearbeitet werden.");
+			WizzardDescriptions.Add(Globals.Texte.WZRD_WEDDINGOPTIONS);
 			ListImages.Images.Add(imageList2.Images[7]);
 			PageOrder.Add(Pages.WeddingOptions);
 		}
@@ -881,7 +881,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
                 throw (new Exception("DoWork already exist"));
             CtrlList.Add(DoWork.GetNextControl(null, true));
             WizzardTitles.Add(DoWork.Text);
-            WizzardDescriptions.Add("Alle Eingaben werden jetzt gespeichert.");
+            WizzardDescriptions.Add(Globals.Texte.WZRD_DOWORK);
             ListImages.Images.Add(imageList2.Images[4]);
             PageOrder.Add(Pages.DoWork);
         }
@@ -923,7 +923,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
                 throw (new Exception("SelectUser already exist"));
             CtrlList.Add(SelectUser.GetNextControl(null, true));
             WizzardTitles.Add(SelectUser.Text);
-            WizzardDescriptions.Add("Bitte gib die erforderlichen Informationen ein um ein neues Passwort zu erhalten.");
+            WizzardDescriptions.Add(Globals.Texte.WZRD_RESETPW);
             ListImages.Images.Add(imageList2.Images[3]);
             PageOrder.Add(Pages.UserForgotPw);
         }
@@ -937,7 +937,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
                 throw (new Exception("SelectUser already exist"));
             CtrlList.Add(SelectUser.GetNextControl(null, true));
             WizzardTitles.Add("Benutzer bearbeiten");
-            WizzardDescriptions.Add("Bitte wähle einen Benutzer um diesen zu bearbeiten.");
+            WizzardDescriptions.Add(Globals.Texte.WZRD_USEREDIT);
             ListImages.Images.Add(imageList2.Images[1]);
             PageOrder.Add(Pages.SelectUser);
         }
@@ -951,7 +951,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
                 throw (new Exception("SelectUser already exist"));
             CtrlList.Add(SelectUser.GetNextControl(null, true));
             WizzardTitles.Add("Hochzeit bearbeiten");
-            WizzardDescriptions.Add("Bitte wähle eine Hochzeit um diese zu bearbeiten.");
+            WizzardDescriptions.Add(Globals.Texte.WZRD_WEDDINGEDIT);
             ListImages.Images.Add(imageList2.Images[1]);
             PageOrder.Add(Pages.SelectUser);
         }

@@ -515,13 +515,13 @@ namespace ZennoLin
         {
             if (Txt_Standesamt.HasNoText)
             {
-                Txt_Standesamt.Text = "unbekannt";
+                Txt_Standesamt.Text = Globals.MSG_PLACENOTKNOWN;
             }
             else
             {
-                if (MessageBox.Show("Soll die Eingabe gelöscht werden?", "Abfrage", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
+                if (MessageBox.Show(Globals.QST_DELETETEXT, "Abfrage", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                 {
-                    Txt_Standesamt.Text = "unbekannt";
+                    Txt_Standesamt.Text = Globals.MSG_PLACENOTKNOWN;
                 }
             }
         }
@@ -530,13 +530,13 @@ namespace ZennoLin
         {
             if (Txt_Church.HasNoText)
             {
-                Txt_Church.Text = "unbekannt";
+                Txt_Church.Text = Globals.MSG_PLACENOTKNOWN;
             }
             else
             {
-                if (MessageBox.Show("Soll die Eingabe gelöscht werden?", "Abfrage", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
+                if (MessageBox.Show(Globals.QST_DELETETEXT, "Abfrage", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                 {
-                    Txt_Church.Text = "unbekannt";
+                    Txt_Church.Text = Globals.MSG_PLACENOTKNOWN;
                 }
             }
         }
@@ -545,13 +545,13 @@ namespace ZennoLin
         {
             if (Txt_Party.HasNoText)
             {
-                Txt_Party.Text = "unbekannt";
+                Txt_Party.Text = Globals.MSG_PLACENOTKNOWN;
             }
             else
             {
-                if (MessageBox.Show("Soll die Eingabe gelöscht werden?", "Abfrage", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
+                if (MessageBox.Show(Globals.QST_DELETETEXT, "Abfrage", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                 {
-                    Txt_Party.Text = "unbekannt";
+                    Txt_Party.Text = Globals.MSG_PLACENOTKNOWN;
                 }
             }
         }

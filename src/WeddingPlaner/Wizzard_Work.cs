@@ -50,7 +50,7 @@ namespace ZennoLin
             this.Prgrs_SavingData.Maximum = 5;
             this.Prgrs_SavingData.Value = 0;
 
-            lbl_Action.Text = "Der Benutzer wird angelegt.";
+            lbl_Action.Text = Globals.Texte.DOWORK_MSG_STATE_USERADD;
             this.Refresh();
 
 
@@ -61,7 +61,7 @@ namespace ZennoLin
                 {
                     DataRow drwUser = DtbBuffer.Rows[0];
                     if(User.Email.ToLower() == drwUser["email"].ToString().ToLower())
-                        throw new Exception("Die angegebene Emailadresse ist bereits vorhanden. Bitte gib eine neue an.");
+                        throw new Exception(Globals.Texte.DOWORK_ERR_STATE_USERADD_MAILEXIST);
                 }
             }
 
@@ -74,7 +74,7 @@ namespace ZennoLin
                 {
                     DataRow drwUser = DtbBuffer.Rows[0];
                     if(User.Name.ToLower() == drwUser["name"].ToString().ToLower())
-                        throw new Exception("Der angegebene Benutzernanme ist bereits vergeben. Bitte gib einen neuen an.");
+                        throw new Exception(Globals.Texte.DOWORK_ERR_STATE_USERADD_USEREXIST);
                 }
             }
 
@@ -133,7 +133,7 @@ namespace ZennoLin
             if (Globals.MySqlCon.DoNoReturnCmd(cmd))
                 this.Prgrs_SavingData.Value++;
             else
-                throw new Exception("Die Daten konnten nicht gespeichert werden.");
+                throw new Exception(Globals.MSG_INSERTNOTCOMPLETE);
 
             //Send EMail
             //-----------------------------
@@ -150,7 +150,7 @@ namespace ZennoLin
 
                 string EMail = User.Email;
 
-                string Head = "Deine Registrierung";
+                string Head = Globals.Texte.DOWORK_MSG_STATE_USERADD_NOTEUSERHEAD;
                 string Body = "Vielen Dank für deine Registrierung.\n\n"
                     + "Deine Zugangsadten für den WePl lauten wie folgt:\n"
                     + "Benutzername: {0}\n"
@@ -165,14 +165,8 @@ namespace ZennoLin
 
                 this.Prgrs_SavingData.Value++;
 
-                Globals.SendEmail("Ein neuer Benutzer wurde angelegt.",
-                    String.Format
-                    (
-                    "Ein neuer Benutzer wurde angelegt.\n" +
-                    "Benutzername: {0}\n" +
-                    "Email: {1}\n" +
-                    "Hochzeit: {2}",User.Name,User.Email,WeddingName)
-                    );
+                Globals.SendEmail(Globals.Texte.DOWORK_MSG_STATE_USERADD_NOTESADMINHEAD,
+                    String.Format(Globals.Texte.DOWORK_MSG_STATE_USERADD_NOTESADMINBODY,User.Name,User.Email,WeddingName));
 
                 this.Prgrs_SavingData.Value++;
             }
