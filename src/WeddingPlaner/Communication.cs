@@ -44,7 +44,7 @@ namespace ZennoLin
             this.iProgressBarState = 0;
             this.iProgressBarStateMax = 0;
             this.DlgRes = System.Windows.Forms.DialogResult.Abort;
-            this.exc = null; ;
+            this.exc = null;
         }
 
         #endregion initialization

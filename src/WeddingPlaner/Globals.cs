@@ -137,7 +137,7 @@ namespace ZennoLin
 			
 			public const string WZRD_NEWWEDDING = "Bitte gib alle Daten zur neuen Hochzeit ein. Die Felder \"offen\" können verwendet werden, wenn Daten noch nicht klar sind.";
 			public const string WZRD_NEWUSER = "Bitte gib die erforderlichen Daten für den Benutzer ein.";
-			public const string WZRD_USERPEMRS = "Bitte setze für diesen Benutzer die neuen Berechtigungen.";
+			public const string WZRD_USERPERMS = "Bitte setze für diesen Benutzer die neuen Berechtigungen.";
 			public const string WZRD_PRODUCTKEY = "Bitte gib den benötigten Produkt-Schlüssel ein.";
 			
 			public const string WZRD_DOWORK = "Alle Eingaben werden jetzt gespeichert.";
@@ -200,7 +200,7 @@ namespace ZennoLin
 
         public const string MSG_PLACENOTKNOWN = "unbekannt";
 
-        public const string MSG_NEWPASSWORDNOTCOORECT = "Das Passwort ist nicht bei beiden Eingaben identisch!";
+        public const string MSG_NEWPASSWORDNOTCORRECT = "Das Passwort ist nicht bei beiden Eingaben identisch!";
 
         public const string MSG_LOGIN_WRONGUSER = "Dein Benutzername ist ungültig!";
         public const string MSG_LOGIN_WRONGPW = "Dein Password ist falsch!";
@@ -213,7 +213,7 @@ namespace ZennoLin
 
         public const string QST_ASKDELETE = "Der Datensatz wird komplett gelöscht und kann nicht wiederhergestellt werden. Vorgang fortsetzen?";
         public const string QST_ASKABORT = "Soll der Vorgang abgebrochen werden?";
-        public const string QST_ASKDELETINGALLLLINKS = "Mit dem Befehl löschst du ALLE Zuordnungen. Vorgang durchführen?";
+        public const string QST_ASKDELETINGALLLINKS = "Mit dem Befehl löschst du ALLE Zuordnungen. Vorgang durchführen?";
         public const string QST_INSTALLNEWUPDATE = "Die Daten wurden runtergeladen. Das Update wird jetzt installiert";
 
         public const string QST_DELETETEXT = "Soll die Eingabe gelöscht werden?";

@@ -266,7 +266,7 @@ namespace ZennoLin
 
         private void btnUnlinkAll_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show(Globals.QST_ASKDELETINGALLLLINKS, "Abfrage", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (MessageBox.Show(Globals.QST_ASKDELETINGALLLINKS, "Abfrage", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 Globals.MySqlCon.DoNoReturnCmd("UPDATE wepl_beds_exist SET id_link_person = NULL WHERE id_wedding = " + Globals.User.WeddingId);
                 LoadData();

@@ -824,7 +824,7 @@ Bei Fragen steht dir unser Support unter support@planner-support.example zur Ver
                 throw (new Exception("NewUserPermissions already exist"));
             CtrlList.Add(NewUserPermissions.GetNextControl(null, true));
             WizzardTitles.Add(NewUserPermissions.Text);
-            WizzardDescriptions.Add(Globals.Texte.WZRD_USERPEMRS);
+            WizzardDescriptions.Add(Globals.Texte.WZRD_USERPERMS);
             ListImages.Images.Add(imageList2.Images[2]);
             PageOrder.Add(Pages.UserPermissions);
         }

@@ -91,7 +91,7 @@ namespace ZennoLin
             // Beide Eingaben müssen gleich sein, sonst wird die Wiederholung geleert
             if (txtPassword2.HasText && txtPassword.Text != txtPassword2.Text)
             {
-                MessageBox.Show(Globals.MSG_NEWPASSWORDNOTCOORECT, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Globals.MSG_NEWPASSWORDNOTCORRECT, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 txtPassword2.Text = string.Empty;
             }
         }

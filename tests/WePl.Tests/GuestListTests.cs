@@ -242,7 +242,7 @@ namespace WePl.Tests
             Assert.Equal(Person("Tom").ToString(), Link(Bed1));
 
             Ui.Click(Dlg, "btnUnlinkAll");
-            Assert.Equal(Globals.QST_ASKDELETINGALLLLINKS, Ui.Answer(DialogResult.No));
+            Assert.Equal(Globals.QST_ASKDELETINGALLLINKS, Ui.Answer(DialogResult.No));
             Assert.Equal(Person("Tom").ToString(), Link(Bed1));
             Ui.Click(Dlg, "btnUnlinkAll");
             Ui.Answer(DialogResult.Yes);

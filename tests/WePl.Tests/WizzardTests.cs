@@ -248,7 +248,7 @@ namespace WePl.Tests
             FillUser(Page, User, "helfer1", User + "@example.org");
             Set(Page, "txtPassword2", "anders");
             Leave(W, Page, "txtPassword2");
-            Assert.Equal(Globals.MSG_NEWPASSWORDNOTCOORECT, Ui.Answer());
+            Assert.Equal(Globals.MSG_NEWPASSWORDNOTCORRECT, Ui.Answer());
             Assert.Equal(Globals.MSG_NOTALLFIELDSCOMPLETE, NextRefused(W));
             Set(Page, "txtPassword2", "helfer1");
             Next(W, "Berechtigungen setzen");
