@@ -24,7 +24,7 @@ namespace ZennoLin
 
 		private int iComplete;
 
-		private int TimeEllapsed;
+		private int TimeElapsed;
 
 		private ArrayList Dates = new ArrayList();
 
@@ -256,15 +256,15 @@ namespace ZennoLin
 		private void timer1_Tick(object sender, EventArgs e)
 		{
 			this.SetTimes();
-			if (Globals.AutoUpdateIntervall != 0 && this.TimeEllapsed > Globals.AutoUpdateIntervall)
+			if (Globals.AutoUpdateIntervall != 0 && this.TimeElapsed > Globals.AutoUpdateIntervall)
 			{
 				this.Refresh(this, null);
-				this.TimeEllapsed = 0;
+				this.TimeElapsed = 0;
 				this.statusStrip1.Refresh();
 			}
 			else if (Globals.AutoUpdateIntervall != 0)
 			{
-				this.TimeEllapsed += this.timer1.Interval;
+				this.TimeElapsed += this.timer1.Interval;
 			}
 		}
 
@@ -892,13 +892,13 @@ namespace ZennoLin
 
 		private void toolStripStatusLabel3_Click(object sender, EventArgs e)
 		{
-			this.CallLogin();
+			this.CallMessageCenter();
 			this.CheckForNewMessage();
 		}
 
 		private void toolStripStatusLabel6_Click(object sender, EventArgs e)
 		{
-			this.CallLogin();
+			this.CallMessageCenter();
 		}
 
 		private void toolStripStatusLabel7_Click(object sender, EventArgs e)
@@ -916,7 +916,7 @@ namespace ZennoLin
 			homepagebrowser.ShowDialog();
 		}
 
-		private void CallLogin()
+		private void CallMessageCenter()
 		{
 			if (this.bOnline)
 			{
